@@ -1,0 +1,25 @@
+using UnityEngine;
+
+/// <summary>
+/// Plays the main theme on loop in the dialogue scenes, at the current music volume.
+/// </summary>
+public class cameraDiagScript : MonoBehaviour {
+
+    // Use this for initialization
+    void Start () {
+        // A fresh AudioSource is added each time this starts; the volume is read once and not
+        // tracked after.
+        AudioSource tmp = null;
+
+        tmp = (AudioSource)gameObject.AddComponent("AudioSource");
+            tmp.clip = (AudioClip)Resources.Load("Sounds/Music/Main theme");
+            tmp.volume = GLvars.musicVol;
+            tmp.loop = true;
+            tmp.Play();    
+    }
+	
+	// Update is called once per frame
+	void Update () {
+	    
+	}
+}
