@@ -171,8 +171,8 @@ public class instructionScript : UnityEngine.MonoBehaviour
             GLvars.totalGold = 50;
             if (!instructionScript.closed)
                 this.ins.text = "It looks like you have a \n new sword. Press \'s\' to \n select the metal sword.\n You\'ll need \n to defend yourself against \n the flowers and Lotus Eaters.";
-            // swordSelect is set by 'i', even though the prompt tells the player to press 's'.
-            if (UnityEngine.Input.GetKeyDown("i"))
+            // swordSelect is set by 's', the key the prompt names.
+            if (UnityEngine.Input.GetKeyDown("s"))
                 this.swordSelect = true;
             if (this.swordSelect == active && !instructionScript.closed)
                 this.ins.text = "This sword works just \n like your wooden sword \n did. Press the space bar \n to stab. \n Press \'x\' to continue.";
@@ -229,9 +229,6 @@ public class instructionScript : UnityEngine.MonoBehaviour
                 instructionScript.closed = false;
                 this.back.renderer.enabled = true;
                 this.davey.renderer.enabled = true;
-                // Unlike levels 2, 3, 5, 6 and 7, this level clears resetIns when the retry text
-                // first appears.
-                GLvars.resetIns = false;
                 this.ins.text = "It looks like you were \n bested. Try to make your \n way through this island \n again! Press \'x\' to continue.";
             }
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(GLvars.monsterDead, true))
