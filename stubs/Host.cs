@@ -16,6 +16,10 @@ namespace UnityEngine
         public static string levelAsked;
 
         internal static readonly List<GameObject> live = new List<GameObject>();
+
+        /// <summary>The objects live in the scene, for the host to look at.</summary>
+        public static IReadOnlyList<GameObject> scene { get { return live; } }
+
         internal static HashSet<string> held = new HashSet<string>();
         internal static HashSet<string> heldBefore = new HashSet<string>();
         static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
@@ -51,7 +55,8 @@ namespace UnityEngine
 
         /// <summary>
         /// Fills the script's unassigned public fields with blank stand-ins for what a scene would hand in:
-        /// hidden objects kept out of the frame, hidden texts, and blank textures, sprites, skins and clips.
+        /// hidden objects named after their field and kept out of the frame, hidden texts, and blank textures,
+        /// sprites, skins and clips.
         /// </summary>
         public static void Placeholders(Component script)
         {
@@ -64,6 +69,7 @@ namespace UnityEngine
                 if (type == typeof(GameObject))
                 {
                     GameObject obj = Prefab(Spawn("Untagged", 0, 0));
+                    obj.name = field.Name;
                     obj.renderer.enabled = false;
                     blank = obj;
                 }

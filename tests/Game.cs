@@ -1,3 +1,4 @@
+using System.Linq;
 using UnityEngine;
 using Xunit;
 
@@ -13,6 +14,8 @@ public abstract class Game
         new GameObject("title").AddComponent<GLvars>();
         Host.Frame();
         Host.Reset();
+        // A boss left from another test would still be seeing the player.
+        monsterReal2.monsterSeen = false;
     }
 
     /// <summary>A script on a live object, with blank placeholders in its unassigned fields.</summary>
@@ -21,5 +24,42 @@ public abstract class Game
         T script = Host.Spawn(tag, x, y).AddComponent<T>();
         Host.Placeholders(script);
         return script;
+    }
+
+    /// <summary>A key held for one frame, then let go for one.</summary>
+    protected static void Press(string key)
+    {
+        Host.Frame(key);
+        Host.Frame();
+    }
+
+    protected static void Frames(int count, params string[] keys)
+    {
+        for (int i = 0; i < count; i++)
+            Host.Frame(keys);
+    }
+
+    protected static void Click(string label)
+    {
+        Host.Click(label);
+        Host.Frame();
+    }
+
+    /// <summary>Ground 40 wide under y 0.5 that the player lands on.</summary>
+    protected static void Ground()
+    {
+        GameObject ground = Host.Spawn("Untagged", 0, 0);
+        ground.collider.size = new Vector3(40, 1, 1);
+        ground.AddComponent<solidScript>();
+    }
+
+    protected static bool Live(Component script)
+    {
+        return Host.scene.Contains(script.gameObject);
+    }
+
+    protected static GameObject[] Named(string name)
+    {
+        return Host.scene.Where(o => o.name == name).ToArray();
     }
 }
