@@ -81,8 +81,6 @@ namespace UnityEngine
     {
         public GameObject gameObject { get; internal set; }
         public Transform transform { get { return gameObject.transform; } }
-        public Renderer renderer { get { return gameObject.renderer; } }
-        public Collider collider { get { return gameObject.collider; } }
 
         public T GetComponent<T>() where T : Component
         {
