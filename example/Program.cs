@@ -65,9 +65,7 @@ public static class Level1
         new GameObject("camera").AddComponent<cameraScript>().player = hero.gameObject;
         tutorial = new GameObject("tutorial").AddComponent<instructionScript>();
         Host.Placeholders(tutorial);
-        GameObject ground = Host.Spawn("Untagged", 10, 0);
-        ground.collider.size = new Vector3(40, 1, 1);
-        ground.AddComponent<solidScript>();
+        Ground(10);
         Host.Spawn("Untagged", -2, 1).AddComponent<isBegin>();
         Coin(2, 1);
         Coin(3, 1);
@@ -101,6 +99,14 @@ public static class Level1
         hero.bullet.AddComponent<bulletScript>();
         Host.Placeholders(hero);
         return hero;
+    }
+
+    /// <summary>Ground 40 wide around x, its top at y 0.5, that the player lands on.</summary>
+    public static void Ground(float x)
+    {
+        GameObject ground = Host.Spawn("Untagged", x, 0);
+        ground.collider.size = new Vector3(40, 1, 1);
+        ground.AddComponent<solidScript>();
     }
 
     static GameObject Child(GameObject parent)

@@ -45,14 +45,6 @@ public abstract class Game
         Host.Frame();
     }
 
-    /// <summary>Ground 40 wide under y 0.5 that the player lands on.</summary>
-    protected static void Ground()
-    {
-        GameObject ground = Host.Spawn("Untagged", 0, 0);
-        ground.collider.size = new Vector3(40, 1, 1);
-        ground.AddComponent<solidScript>();
-    }
-
     protected static bool Live(Component script)
     {
         return Host.scene.Contains(script.gameObject);

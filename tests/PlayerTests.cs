@@ -7,7 +7,7 @@ public class PlayerTests : Game
     [Fact]
     public void PlayerFallsLandsWalksAndJumps()
     {
-        Ground();
+        Level1.Ground(0);
         charScript hero = Level1.Player(0, 1.5f);
         Frames(6);
         Assert.True(GLvars.land);
@@ -33,7 +33,7 @@ public class PlayerTests : Game
     [Fact]
     public void MovementFollowsConfusionSlownessWeaponAndBlocks()
     {
-        Ground();
+        Level1.Ground(0);
         charScript hero = Level1.Player(0, 0.9f);
         Host.Frame();
         monsterReal2.monsterSeen = true;
@@ -69,7 +69,7 @@ public class PlayerTests : Game
 
         // A wall trigger to the right blocks rightward moves until the player leaves it.
         Host.Reset();
-        Ground();
+        Level1.Ground(0);
         hero = Level1.Player(0, 0.9f);
         GameObject wall = Host.Spawn("Untagged", 0.6f, 0.9f);
         wall.collider.isTrigger = true;
@@ -149,7 +149,7 @@ public class PlayerTests : Game
     static charScript Armed(string weapon)
     {
         GLvars.currWeapon = weapon;
-        Ground();
+        Level1.Ground(0);
         return Level1.Player(0, 0.9f);
     }
 
