@@ -15,15 +15,13 @@ Host.Placeholders(new GameObject("map").AddComponent<map>());
 Host.Frame("a");
 Console.WriteLine(Host.levelAsked);
 
-// introLevel1's briefing is skipped; level 1 is built anew each time it is asked for.
-string scene = "level1";
-while (scene == "level1")
-    scene = Level1.Play();
+// introLevel1's briefing is skipped.
+Level1.Play();
 
 public static class Level1
 {
-    /// <summary>Plays level 1 until a script asks for a scene, or input ends; returns that scene.</summary>
-    public static string Play()
+    /// <summary>Plays level 1 until a script asks for a scene, or input ends.</summary>
+    public static void Play()
     {
         charScript hero = Build(out instructionScript tutorial);
         string said = null;
@@ -48,10 +46,9 @@ public static class Level1
             if (Host.levelAsked != null)
             {
                 Console.WriteLine(Host.levelAsked);
-                return Host.levelAsked;
+                return;
             }
         }
-        return null;
     }
 
     /// <summary>
