@@ -185,10 +185,11 @@ public class charScript : MonoBehaviour
 			GLvars.wonLevel = false;
 			GLvars.resetIns = true;
 			GLvars.currWeapon = "unequipped";
-			// On level 8 both loads are requested in the same frame; which scene ends up loaded
-			// depends on how Unity handles two LoadLevel calls in one frame.
+			GLvars.pauseMon = false;
+			// On level 8 the map is loaded instead of the level.
 			if((GLvars.level8 == true))
 			Application.LoadLevel("map");
+			else
 			Application.LoadLevel(level);
 		}
 		if((GLvars.currWeapon == "sword"))

@@ -116,6 +116,7 @@ public class map : MonoBehaviour
 			charScript.gunIndex = -1;
 			charScript.hookIndex = -1;
 			charScript.swordIndex = 0;
+			GLvars.swordDamage = 10;
 			Screen.showCursor = true;
 			Application.LoadLevel("introLevel1");
 		}
@@ -162,6 +163,10 @@ public class map : MonoBehaviour
 			if(!GLvars.level2won)
 			{
 				charScript.gunIndex = -1;
+			}
+			if(!GLvars.level4won)
+			{
+				charScript.hookIndex = -1;
 			}
 			Application.LoadLevel("introLevel3");
 		}

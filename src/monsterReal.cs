@@ -64,10 +64,10 @@ public class monsterReal : UnityEngine.MonoBehaviour
             this.spriteIndex++;
             this.spriteIndex %= 4;
         }
-        // A health bar step for every 5 health: 20 gives index 3 and 5 gives 0. Health from 1 to 4
-        // gives -1 and throws an index error. At 0 or below the last index is kept.
+        // A health bar step for every 5 health: 20 gives index 3, and 5 down to 1 give 0. At 0 or
+        // below the last index is kept.
         if (this.health > 0)
-            this.healthIndex = this.health / 5 - 1;
+            this.healthIndex = UnityEngine.Mathf.Max(this.health / 5 - 1, 0);
         ((UnityEngine.SpriteRenderer)this.healthBar.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = this.healthOp[this.healthIndex];
         // Within 6 units the enemy notices the player and turns toward them. The shared
         // GLvars.seen flag is overwritten by whichever enemy updates last.

@@ -59,9 +59,9 @@ public class monsterReal1 : UnityEngine.MonoBehaviour
             this.spriteIndex++;
             this.spriteIndex %= 4;
         }
-        // The same health-to-sprite mapping as monsterReal: health from 1 to 4 gives index -1.
+        // The same health-to-sprite mapping as monsterReal: health from 1 to 4 gives index 0.
         if (this.health > 0)
-            this.healthIndex = this.health / 5 - 1;
+            this.healthIndex = UnityEngine.Mathf.Max(this.health / 5 - 1, 0);
         ((UnityEngine.SpriteRenderer)this.healthBar.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = this.healthOp[this.healthIndex];
         if (!(UnityEngine.Mathf.Abs(GLvars.playerX - this.transform.position.x) > 6))
         {

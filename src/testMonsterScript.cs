@@ -53,7 +53,7 @@ public class testMonsterScript : MonoBehaviour
 		if(health > 0)
 		{
 			// Health from 50 down to 10 maps to bar sprites 9 down to 1, e.g. 25/5-1 = 4.
-			healthIndex = (health / 5) - 1;
+			healthIndex = Mathf.Max((health / 5) - 1, 0);
 		}
 
 		healthBar.GetComponent<SpriteRenderer>().sprite = healthOp[healthIndex];

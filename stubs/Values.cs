@@ -63,6 +63,11 @@ namespace UnityEngine
         {
             return System.Math.Abs(value);
         }
+
+        public static int Max(int a, int b)
+        {
+            return System.Math.Max(a, b);
+        }
     }
 
     /// <summary>Each key's name, as Input takes it, is its own name in lower case.</summary>

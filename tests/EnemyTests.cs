@@ -20,6 +20,9 @@ public class EnemyTests : Game
         float x = enemy.transform.position.x;
         Host.Frame();
         Assert.Equal(x, enemy.transform.position.x);
+        enemy.health = 3;
+        Host.Frame();
+        Assert.Same(enemy.healthOp[0], enemy.healthBar.GetComponent<SpriteRenderer>().sprite);
         enemy.health = 0;
         Host.Frame();
         Assert.False(Live(enemy));
@@ -30,7 +33,7 @@ public class EnemyTests : Game
     public void RangedEnemyFiresTowardThePlayerEveryFiveSeconds()
     {
         GLvars.playerX = 3;
-        Script<monsterReal1>(0, 1);
+        monsterReal1 enemy = Script<monsterReal1>(0, 1);
         Frames(290);
         Assert.Empty(Named("bullet"));
         Frames(20);
@@ -40,6 +43,9 @@ public class EnemyTests : Game
         Frames(300);
         Assert.Equal(2, Named("bullet").Length);
         Assert.False(enemyBulletScript.right || apolloBullet.right || calypsoBullet.right || sirenBullet.right);
+        enemy.health = 3;
+        Host.Frame();
+        Assert.Same(enemy.healthOp[0], enemy.healthBar.GetComponent<SpriteRenderer>().sprite);
     }
 
     [Fact]

@@ -122,6 +122,17 @@ public class PlayerTests : Game
         Assert.Equal((100f, 0.05f, 40), (GLvars.maxCharHealth, GLvars.maxCharSpeed, GLvars.cash));
         Assert.Equal(("unequipped", true, false), (GLvars.currWeapon, GLvars.resetIns, GLvars.wonLevel));
         Assert.Equal("level3", Host.levelAsked);
+
+        // On level 8 the map is asked for, and a pause left by the captain's offer ends.
+        Host.Reset();
+        GLvars.level3 = false;
+        GLvars.level8 = true;
+        Level1.Player(0, 5);
+        Host.Frame();
+        GLvars.pauseMon = true;
+        GLvars.charHealth = 0;
+        Host.Frame();
+        Assert.Equal(("map", false), (Host.levelAsked, GLvars.pauseMon));
     }
 
     [Fact]
