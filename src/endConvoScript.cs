@@ -86,20 +86,29 @@ public class endConvoScript : MonoBehaviour
 			}
 		
 		
-		// Switches the scene from the captain's page to Lancaster's: the earlier speaker and text
-		// are hidden, and the new portrait and text shown.
+		// Going back to the captain's page shows the captain and the captain's text again.
+		if (count == 0) {
+			words.enabled = true;
+			capBack.renderer.enabled = true;
+			cap.renderer.enabled = true;
+			lancaster.renderer.enabled = false;
+			back.renderer.enabled = false;
+			calwords.enabled = false;
+		}
+		
+		// Switches the scene to Lancaster's page: the other speakers and the captain's text are
+		// hidden, and the new portrait and text shown.
 		if (count == 1) {
 			words.enabled = false;
             capBack.renderer.enabled = false;
             lancaster.renderer.enabled = true;
             cap.renderer.enabled = false;
             back.renderer.enabled = true;
+            davey.renderer.enabled = false;
             calwords.enabled = true;
             calwords.text = "Ha! Always knew ye had the making a greatness in ye! \nYe earned this. Don’t be forgettin’ ole’ Lancaster \nnow that yer the big Captain, eh? \n(Press right arrow to continue reading, left to go back)";	
     	}
 		
-		 // Renderer and text changes are never undone when going back, so returning left from page
-		 // 2 to 1 leaves the Davey portrait visible.
 		 if (count == 2)
             {
                 lancaster.renderer.enabled = false;

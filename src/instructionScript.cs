@@ -353,10 +353,11 @@ public class instructionScript : UnityEngine.MonoBehaviour
             {
                 this.back.renderer.enabled = true;
                 this.davey.renderer.enabled = true;
+                // The current weapon is stored in weapon when the offer first shows, and the player
+                // is disarmed while it is shown; monsters are paused through pauseMon.
+                if (GLvars.pauseMon != active)
+                    this.weapon = GLvars.currWeapon;
                 GLvars.pauseMon = true;
-                // The current weapon is stored in weapon and the player is disarmed while the
-                // offer is shown; monsters are paused through pauseMon.
-                this.weapon = GLvars.currWeapon;
                 GLvars.currWeapon = "unequipped";
                 this.ins.text = "Your will be stronger than \nI anticipated...I\'ll tell ye what. \nIf ya find the golden fleece on \none of the islands and bring it \nback ta me, I\'ll give ye my ship. \n(Press \'y\' to accept \nand \'n\' to deny)\n";
             }
@@ -382,11 +383,12 @@ public class instructionScript : UnityEngine.MonoBehaviour
                 GLvars.pauseMon = false;
             }
             // Going to the map clears ask and answered, so the offer can be made again after
-            // returning.
+            // returning, and ends the offer's pause.
             if (GLvars.ask == active && UnityEngine.Input.GetKeyDown("m"))
             {
                 GLvars.ask = false;
                 this.answered = false;
+                GLvars.pauseMon = false;
                 UnityEngine.Application.LoadLevel("map");
             }
             // The fleece is handed over only with Enter while on level 8 after it has been
@@ -403,6 +405,12 @@ public class instructionScript : UnityEngine.MonoBehaviour
                 instructionScript.closed = true;
                 this.ins.text = string.Empty;
                 GLvars.ask = false;
+                // Closing the offer unanswered gives the stored weapon back and lets the monsters go on.
+                if (GLvars.pauseMon == active)
+                {
+                    GLvars.pauseMon = false;
+                    GLvars.currWeapon = this.weapon;
+                }
             }
         }
     }

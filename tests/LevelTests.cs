@@ -204,6 +204,20 @@ public class LevelTests : Game
         Assert.Equal("map", Host.levelAsked);
         Assert.False(GLvars.ask || tutorial.answered);
 
+        // Closing the offer with 'x' gives back the weapon held when it opened and lets the monsters go on;
+        // going to the map from the offer ends the pause too.
+        Tutorial(8);
+        GLvars.currWeapon = "gun";
+        GLvars.ask = true;
+        Frames(2);
+        Press("x");
+        Assert.Equal(("gun", false), (GLvars.currWeapon, GLvars.pauseMon));
+        Tutorial(8);
+        GLvars.ask = true;
+        Host.Frame();
+        Host.Frame("m");
+        Assert.Equal(("map", false), (Host.levelAsked, GLvars.pauseMon));
+
         tutorial = Tutorial(8);
         tutorial.cap = Host.Prefab(Host.Spawn("captain", 0, 0));
         monsterReal2 captain = tutorial.cap.AddComponent<monsterReal2>();

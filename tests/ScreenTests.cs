@@ -219,6 +219,14 @@ public class ScreenTests : Game
         Press("right");
         Assert.True(ending.davey.renderer.enabled);
         Assert.False(ending.lancaster.renderer.enabled);
+        Press("left");
+        Assert.True(ending.lancaster.renderer.enabled);
+        Assert.False(ending.davey.renderer.enabled);
+        Press("left");
+        Assert.True(ending.words.enabled && ending.cap.renderer.enabled && ending.capBack.renderer.enabled);
+        Assert.False(ending.calwords.enabled || ending.lancaster.renderer.enabled || ending.back.renderer.enabled);
+        Press("right");
+        Press("right");
         Click("Sail the High Seas");
         Assert.Equal("win", Host.levelAsked);
 
