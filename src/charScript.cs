@@ -119,15 +119,15 @@ public class charScript : MonoBehaviour
 		dirMul = 1;
 		facingRight = true;
 		startY = transform.position.y;
-		sword.GetComponent<SpriteRenderer>().sprite = swordSprite[swordIndex] as Sprite;
+		sword.GetComponent<SpriteRenderer>().sprite = swordSprite[swordIndex];
 		if((gunIndex >= 0))
-		gun.GetComponent<SpriteRenderer>().sprite = gunSprite[gunIndex] as Sprite;
+		gun.GetComponent<SpriteRenderer>().sprite = gunSprite[gunIndex];
 		if((hookIndex >= 0))
-		hook.GetComponent<SpriteRenderer>().sprite = hookSprite[hookIndex] as Sprite;
+		hook.GetComponent<SpriteRenderer>().sprite = hookSprite[hookIndex];
 		if((GLvars.characterGender == "female"))
-		GetComponent<SpriteRenderer>().sprite = girlRight[0] as Sprite;
+		GetComponent<SpriteRenderer>().sprite = girlRight[0];
 		if((GLvars.characterGender == "male"))
-		GetComponent<SpriteRenderer>().sprite = boySprite as Sprite;
+		GetComponent<SpriteRenderer>().sprite = boySprite;
 		GLvars.beginSpeed = GLvars.maxCharSpeed;
 		GLvars.beginHealth = GLvars.maxCharHealth;
 		GLvars.startCash = GLvars.cash;
@@ -146,7 +146,7 @@ public class charScript : MonoBehaviour
 		{
 			bulletShow.renderer.enabled = true;
 			bulletIndex = bulletCount;
-			bulletShow.GetComponent<SpriteRenderer>().sprite = bulletOp[bulletIndex] as Sprite;
+			bulletShow.GetComponent<SpriteRenderer>().sprite = bulletOp[bulletIndex];
 		}
 		if(((bulletCount == 8) || ((gunIndex < 0) && (GLvars.level1 != true))))
 		bulletShow.renderer.enabled = false;
@@ -156,25 +156,25 @@ public class charScript : MonoBehaviour
 		healthIndex = ((int) ((((GLvars.charHealth / GLvars.maxCharHealth) * 100) / 5) - 1));
 		// At zero or below, healthIndex keeps its last value, so the bar stays on the last sprite
 		// until the reload below takes effect.
-		healthBar.GetComponent<SpriteRenderer>().sprite = health[healthIndex] as Sprite;
+		healthBar.GetComponent<SpriteRenderer>().sprite = health[healthIndex];
 		GLvars.playerX = transform.position.x;
 		GLvars.playerY = transform.position.y;
 		if(((GLvars.characterGender == "female") && ((facingRight == true) && (GLvars.currWeapon == "unequipped"))))
-		GetComponent<SpriteRenderer>().sprite = girlRight[spriteIndex] as Sprite;
+		GetComponent<SpriteRenderer>().sprite = girlRight[spriteIndex];
 		if(((GLvars.characterGender == "female") && ((facingRight == false) && (GLvars.currWeapon == "unequipped"))))
-		GetComponent<SpriteRenderer>().sprite = girlLeft[spriteIndex] as Sprite;
+		GetComponent<SpriteRenderer>().sprite = girlLeft[spriteIndex];
 		if(((GLvars.characterGender == "male") && ((facingRight == true) && (GLvars.currWeapon == "unequipped"))))
-		GetComponent<SpriteRenderer>().sprite = boyRight[spriteIndex] as Sprite;
+		GetComponent<SpriteRenderer>().sprite = boyRight[spriteIndex];
 		if(((GLvars.characterGender == "male") && ((facingRight == false) && (GLvars.currWeapon == "unequipped"))))
-		GetComponent<SpriteRenderer>().sprite = boyLeft[spriteIndex] as Sprite;
+		GetComponent<SpriteRenderer>().sprite = boyLeft[spriteIndex];
 		if(((GLvars.characterGender == "female") && ((facingRight == true) && (GLvars.currWeapon != "unequipped"))))
-		GetComponent<SpriteRenderer>().sprite = girlRightHold[spriteIndex] as Sprite;
+		GetComponent<SpriteRenderer>().sprite = girlRightHold[spriteIndex];
 		if(((GLvars.characterGender == "female") && ((facingRight == false) && (GLvars.currWeapon != "unequipped"))))
-		GetComponent<SpriteRenderer>().sprite = girlLeftHold[spriteIndex] as Sprite;
+		GetComponent<SpriteRenderer>().sprite = girlLeftHold[spriteIndex];
 		if(((GLvars.characterGender == "male") && ((facingRight == true) && (GLvars.currWeapon != "unequipped"))))
-		GetComponent<SpriteRenderer>().sprite = boyRightHold[spriteIndex] as Sprite;
+		GetComponent<SpriteRenderer>().sprite = boyRightHold[spriteIndex];
 		if(((GLvars.characterGender == "male") && ((facingRight == false) && (GLvars.currWeapon != "unequipped"))))
-		GetComponent<SpriteRenderer>().sprite = boyLeftHold[spriteIndex] as Sprite;
+		GetComponent<SpriteRenderer>().sprite = boyLeftHold[spriteIndex];
 		if((GLvars.charHealth <= 0))
 		{
 			// Undo the upgrades and cash gained during this attempt, using the values captured in
@@ -257,10 +257,9 @@ public class charScript : MonoBehaviour
 		if(((attack == true) && ((GLvars.currWeapon == "hook") && (GLvars.hookLanded != true))))
 		if(((hook.transform.localPosition.y) <= (hookPos + GLvars.hookHeight)))
 		{
-			float ReplacementTemp30 = hook.transform.localPosition.y + GLvars.hookSpeed;
-			Vector3 ReplacementTemp31 = hook.transform.localPosition;
-			ReplacementTemp31.y = ReplacementTemp30;
-			hook.transform.localPosition = ReplacementTemp31;
+			Vector3 hookPosition = hook.transform.localPosition;
+			hookPosition.y = hook.transform.localPosition.y + GLvars.hookSpeed;
+			hook.transform.localPosition = hookPosition;
 		}
 		if(((attack == true) && ((GLvars.currWeapon == "hook") && (GLvars.hookLanded == true))))
 		{
@@ -275,10 +274,9 @@ public class charScript : MonoBehaviour
 		if(((hook.transform.localPosition.y) >= (hookPos + GLvars.hookHeight)))
 		{
 			attack = false;
-			float ReplacementTemp32 = hookPos;
-			Vector3 ReplacementTemp33 = hook.transform.localPosition;
-			ReplacementTemp33.y = ReplacementTemp32;
-			hook.transform.localPosition = ReplacementTemp33;
+			Vector3 hookPosition = hook.transform.localPosition;
+			hookPosition.y = hookPos;
+			hook.transform.localPosition = hookPosition;
 		}
 		if(((attack == true) && ((GLvars.currWeapon == "gun") && (bulletCount < GLvars.bulletCount))))
 		{
@@ -291,7 +289,7 @@ public class charScript : MonoBehaviour
 			{
 				bulletShow.renderer.enabled = true;
 				bulletIndex = bulletCount;
-				bulletShow.GetComponent<SpriteRenderer>().sprite = bulletOp[bulletIndex] as Sprite;
+				bulletShow.GetComponent<SpriteRenderer>().sprite = bulletOp[bulletIndex];
 			}
 			if((bulletCount == 8))
 			bulletShow.renderer.enabled = false;
@@ -327,10 +325,9 @@ public class charScript : MonoBehaviour
 			}
 			else
 			{
-				float ReplacementTemp34 = sword.transform.position.x + (dirMul * jab);
-				Vector3 ReplacementTemp35 = sword.transform.position;
-				ReplacementTemp35.x = ReplacementTemp34;
-				sword.transform.position = ReplacementTemp35;
+				Vector3 swordPosition = sword.transform.position;
+				swordPosition.x = sword.transform.position.x + (dirMul * jab);
+				sword.transform.position = swordPosition;
 				if((jab > 0))
 				count++;
 				else
@@ -370,68 +367,55 @@ public class charScript : MonoBehaviour
 		}
 		if(!facingRight)
 		{
-			float ReplacementTemp36 =  - Mathf.Abs(gun.transform.localPosition.x);
-			Vector3 ReplacementTemp37 = gun.transform.localPosition;
-			ReplacementTemp37.x = ReplacementTemp36;
-			gun.transform.localPosition = ReplacementTemp37;
-			int ReplacementTemp38 = 0;
-			Quaternion ReplacementTemp39 = gun.transform.rotation;
+			Vector3 gunPosition = gun.transform.localPosition;
+			gunPosition.x = -Mathf.Abs(gun.transform.localPosition.x);
+			gun.transform.localPosition = gunPosition;
+			Quaternion gunRotation = gun.transform.rotation;
 			// Only the y component of the rotation quaternion is overwritten, not an Euler angle,
 			// so 0 and 180 here are raw quaternion values.
-			ReplacementTemp39.y = ReplacementTemp38;
-			gun.transform.rotation = ReplacementTemp39;
-			float ReplacementTemp40 =  - Mathf.Abs(hook.transform.localPosition.x);
-			Vector3 ReplacementTemp41 = hook.transform.localPosition;
-			ReplacementTemp41.x = ReplacementTemp40;
-			hook.transform.localPosition = ReplacementTemp41;
-			int ReplacementTemp42 = 0;
-			Quaternion ReplacementTemp43 = hook.transform.rotation;
-			ReplacementTemp43.y = ReplacementTemp42;
-			hook.transform.rotation = ReplacementTemp43;
-			float ReplacementTemp44 =  - Mathf.Abs(sword.transform.localPosition.x);
-			Vector3 ReplacementTemp45 = sword.transform.localPosition;
-			ReplacementTemp45.x = ReplacementTemp44;
-			sword.transform.localPosition = ReplacementTemp45;
-			int ReplacementTemp46 = 0;
-			Quaternion ReplacementTemp47 = sword.transform.rotation;
-			ReplacementTemp47.y = ReplacementTemp46;
-			sword.transform.rotation = ReplacementTemp47;
+			gunRotation.y = 0;
+			gun.transform.rotation = gunRotation;
+			Vector3 hookPosition = hook.transform.localPosition;
+			hookPosition.x = -Mathf.Abs(hook.transform.localPosition.x);
+			hook.transform.localPosition = hookPosition;
+			Quaternion hookRotation = hook.transform.rotation;
+			hookRotation.y = 0;
+			hook.transform.rotation = hookRotation;
+			Vector3 swordPosition = sword.transform.localPosition;
+			swordPosition.x = -Mathf.Abs(sword.transform.localPosition.x);
+			sword.transform.localPosition = swordPosition;
+			Quaternion swordRotation = sword.transform.rotation;
+			swordRotation.y = 0;
+			sword.transform.rotation = swordRotation;
 		}
 		if((facingRight == true))
 		{
-			float ReplacementTemp48 = Mathf.Abs(gun.transform.localPosition.x);
-			Vector3 ReplacementTemp49 = gun.transform.localPosition;
-			ReplacementTemp49.x = ReplacementTemp48;
-			gun.transform.localPosition = ReplacementTemp49;
-			int ReplacementTemp50 = 180;
-			Quaternion ReplacementTemp51 = gun.transform.rotation;
-			ReplacementTemp51.y = ReplacementTemp50;
-			gun.transform.rotation = ReplacementTemp51;
-			float ReplacementTemp52 = Mathf.Abs(hook.transform.localPosition.x);
-			Vector3 ReplacementTemp53 = hook.transform.localPosition;
-			ReplacementTemp53.x = ReplacementTemp52;
-			hook.transform.localPosition = ReplacementTemp53;
-			int ReplacementTemp54 = 180;
-			Quaternion ReplacementTemp55 = hook.transform.rotation;
-			ReplacementTemp55.y = ReplacementTemp54;
-			hook.transform.rotation = ReplacementTemp55;
-			float ReplacementTemp56 = Mathf.Abs(sword.transform.localPosition.x);
-			Vector3 ReplacementTemp57 = sword.transform.localPosition;
-			ReplacementTemp57.x = ReplacementTemp56;
-			sword.transform.localPosition = ReplacementTemp57;
-			int ReplacementTemp58 = 180;
-			Quaternion ReplacementTemp59 = sword.transform.rotation;
-			ReplacementTemp59.y = ReplacementTemp58;
-			sword.transform.rotation = ReplacementTemp59;
+			Vector3 gunPosition = gun.transform.localPosition;
+			gunPosition.x = Mathf.Abs(gun.transform.localPosition.x);
+			gun.transform.localPosition = gunPosition;
+			Quaternion gunRotation = gun.transform.rotation;
+			gunRotation.y = 180;
+			gun.transform.rotation = gunRotation;
+			Vector3 hookPosition = hook.transform.localPosition;
+			hookPosition.x = Mathf.Abs(hook.transform.localPosition.x);
+			hook.transform.localPosition = hookPosition;
+			Quaternion hookRotation = hook.transform.rotation;
+			hookRotation.y = 180;
+			hook.transform.rotation = hookRotation;
+			Vector3 swordPosition = sword.transform.localPosition;
+			swordPosition.x = Mathf.Abs(sword.transform.localPosition.x);
+			sword.transform.localPosition = swordPosition;
+			Quaternion swordRotation = sword.transform.rotation;
+			swordRotation.y = 180;
+			sword.transform.rotation = swordRotation;
 		}
 		if((GLvars.confused == true))
 		{
 			if((((Input.GetKey("left") && (right == true)) && (attack == false)) && (GLvars.hookLanded == false)))
 			{
-				float ReplacementTemp60 = transform.position.x + GLvars.charSpeed;
-				Vector3 ReplacementTemp61 = transform.position;
-				ReplacementTemp61.x = ReplacementTemp60;
-				transform.position = ReplacementTemp61;
+				Vector3 pos = transform.position;
+				pos.x = transform.position.x + GLvars.charSpeed;
+				transform.position = pos;
 				// The walk animation moves to the next of its 4 frames every 8th rendered frame,
 				// so it runs faster at higher frame rates.
 				if(((Time.frameCount % 8) == 0))
@@ -442,10 +426,9 @@ public class charScript : MonoBehaviour
 			}
 			if((((Input.GetKey("right") && (left == true)) && (attack == false)) && (GLvars.hookLanded == false)))
 			{
-				float ReplacementTemp62 = transform.position.x - GLvars.charSpeed;
-				Vector3 ReplacementTemp63 = transform.position;
-				ReplacementTemp63.x = ReplacementTemp62;
-				transform.position = ReplacementTemp63;
+				Vector3 pos = transform.position;
+				pos.x = transform.position.x - GLvars.charSpeed;
+				transform.position = pos;
 				if(((Time.frameCount % 8) == 0))
 				{
 					spriteIndex++;
@@ -458,10 +441,9 @@ public class charScript : MonoBehaviour
 		{
 			if((((Input.GetKey("left") && (left == true)) && (attack == false)) && (GLvars.hookLanded == false)))
 			{
-				float ReplacementTemp64 = transform.position.x - GLvars.charSpeed;
-				Vector3 ReplacementTemp65 = transform.position;
-				ReplacementTemp65.x = ReplacementTemp64;
-				transform.position = ReplacementTemp65;
+				Vector3 pos = transform.position;
+				pos.x = transform.position.x - GLvars.charSpeed;
+				transform.position = pos;
 				if(((Time.frameCount % 8) == 0))
 				{
 					spriteIndex++;
@@ -470,10 +452,9 @@ public class charScript : MonoBehaviour
 			}
 			if((((Input.GetKey("right") && (right == true)) && (attack == false)) && (GLvars.hookLanded == false)))
 			{
-				float ReplacementTemp66 = transform.position.x + GLvars.charSpeed;
-				Vector3 ReplacementTemp67 = transform.position;
-				ReplacementTemp67.x = ReplacementTemp66;
-				transform.position = ReplacementTemp67;
+				Vector3 pos = transform.position;
+				pos.x = transform.position.x + GLvars.charSpeed;
+				transform.position = pos;
 				if(((Time.frameCount % 8) == 0))
 				{
 					spriteIndex++;
@@ -507,10 +488,9 @@ public class charScript : MonoBehaviour
 				if((GLvars.hookLanded == true))
 				{
 					GLvars.hookLanded = false;
-					float ReplacementTemp68 = hookPos;
-					Vector3 ReplacementTemp69 = hook.transform.localPosition;
-					ReplacementTemp69.y = ReplacementTemp68;
-					hook.transform.localPosition = ReplacementTemp69;
+					Vector3 hookPosition = hook.transform.localPosition;
+					hookPosition.y = hookPos;
+					hook.transform.localPosition = hookPosition;
 					GLvars.jumpHeight = 2;
 				}
 				yVel = GLvars.jumpSpeed;
@@ -518,18 +498,16 @@ public class charScript : MonoBehaviour
 			}
 			else
 			{
-				float ReplacementTemp70 = transform.position.y + yVel;
-				Vector3 ReplacementTemp71 = transform.position;
-				ReplacementTemp71.y = ReplacementTemp70;
-				transform.position = ReplacementTemp71;
+				Vector3 pos = transform.position;
+				pos.y = transform.position.y + yVel;
+				transform.position = pos;
 				if((GLvars.hookLanded == true))
 				{
 					// While the player is pulled up, the hook moves down in local space by about a
 					// third of the rise, so it stays near the point it caught.
-					float ReplacementTemp72 = hook.transform.localPosition.y - (yVel * 0.335f);
-					Vector3 ReplacementTemp73 = hook.transform.localPosition;
-					ReplacementTemp73.y = ReplacementTemp72;
-					hook.transform.localPosition = ReplacementTemp73;
+					Vector3 hookPosition = hook.transform.localPosition;
+					hookPosition.y = hook.transform.localPosition.y - (yVel * 0.335f);
+					hook.transform.localPosition = hookPosition;
 				}
 			}
 			totalY += yVel;
@@ -539,10 +517,9 @@ public class charScript : MonoBehaviour
 		if(((!jump && !GLvars.land)))
 		{
 			yVel =  - GLvars.jumpSpeed;
-			float ReplacementTemp74 = transform.position.y + yVel;
-			Vector3 ReplacementTemp75 = transform.position;
-			ReplacementTemp75.y = ReplacementTemp74;
-			transform.position = ReplacementTemp75;
+			Vector3 pos = transform.position;
+			pos.y = transform.position.y + yVel;
+			transform.position = pos;
 		}
 		if((GLvars.land == true))
 		yVel = GLvars.jumpSpeed;

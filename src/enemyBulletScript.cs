@@ -21,17 +21,15 @@ public class enemyBulletScript : MonoBehaviour
 		// Moves 0.05 units per frame, not scaled by frame time.
 		if(!realRight)
 		{
-			float ReplacementTemp0 = transform.position.x - 0.05f;
-			Vector3 ReplacementTemp1 = transform.position;
-			ReplacementTemp1.x = ReplacementTemp0;
-			transform.position = ReplacementTemp1;
+			Vector3 pos = transform.position;
+			pos.x = transform.position.x - 0.05f;
+			transform.position = pos;
 		}
 		else
 		{
-			float ReplacementTemp2 = transform.position.x + 0.05f;
-			Vector3 ReplacementTemp3 = transform.position;
-			ReplacementTemp3.x = ReplacementTemp2;
-			transform.position = ReplacementTemp3;
+			Vector3 pos = transform.position;
+			pos.x = transform.position.x + 0.05f;
+			transform.position = pos;
 		}
 	}
 
