@@ -14,8 +14,6 @@ public class IsEnd : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
     {
-        bool t = true;
-
         if (GLvars.playerX >= this.transform.position.x)
         {
             // The exit only opens once gold reaches totalGold; until then the player is stopped
@@ -33,42 +31,42 @@ public class IsEnd : MonoBehaviour {
                 GLvars.cash = GLvars.cash + Mathf.Abs(GLvars.totalGold - GLvars.gold);
 
                 // Every level flag that is set gets marked won; these are not exclusive checks.
-                if (GLvars.level1 == t)
+                if (GLvars.level1)
                 {
                     GLvars.level1won = true;
                 }
 
-                if (GLvars.level2 == t)
+                if (GLvars.level2)
                 {
                     GLvars.level2won = true;
                 }
 
-                if (GLvars.level3 == t)
+                if (GLvars.level3)
                 {
                     GLvars.level3won = true;
                 }
 
-                if (GLvars.level4 == t)
+                if (GLvars.level4)
                 {
                     GLvars.level4won = true;
                 }
 
-                if (GLvars.level5 == t)
+                if (GLvars.level5)
                 {
                     GLvars.level5won = true;
                 }
 
-                if (GLvars.level6 == t)
+                if (GLvars.level6)
                 {
                     GLvars.level6won = true;
                 }
 
-                if (GLvars.level7 == t)
+                if (GLvars.level7)
                 {
                     GLvars.level7won = true;
                 }
 
-                if (GLvars.level8 == t)
+                if (GLvars.level8)
                 {
                     GLvars.level8won = true;
                 }

@@ -14,13 +14,12 @@ public class apolloBullet : MonoBehaviour {
     // Use this for initialization
     void Start()
     {
-        bool r = true;
         // right is static and shared by all bullets, so it is copied at spawn to keep later shots
         // from redirecting this one.
         realRight = right;
         origPos = this.transform.position.x;
         
-        if (realRight == r)
+        if (realRight)
         {
             Quaternion rot = this.transform.rotation;
             // Writes 180 straight into the quaternion's y component, not a 180 degree Euler angle.

@@ -24,10 +24,9 @@ public class bulletScript : MonoBehaviour {
 	// Update is called once per frame
 	void Update () 
 	{
-        bool t = true;
-        if (moving == t)
+        if (moving)
         {
-            if (realRight == t)
+            if (realRight)
             {
                 Vector3 pos = this.transform.position;
                 pos.x = this.transform.position.x + .05f;

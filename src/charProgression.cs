@@ -59,10 +59,8 @@ public class charProgression : MonoBehaviour
 	}
 	
 	public override void OnGUI () {
-		bool temp = true;
 		GUI.skin = customSkin;
-		// Comparing with a local true is the same as testing showBox directly.
-		if (showBox == temp) {
+		if (showBox) {
 			Screen.showCursor = true;
 			// Centres the window on the screen; child rects below are relative to this group's
 			// top-left corner.

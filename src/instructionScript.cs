@@ -59,15 +59,14 @@ public class instructionScript : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void Update()
     {
-        bool active = true;
-        if (GLvars.level1 == active)
+        if (GLvars.level1)
         {
             // Written every frame so the goal for this level holds even if something else changes
             // it.
             GLvars.totalGold = 20;
             // resetIns is cleared here after one use, so the tutorial rewinds only once per
             // request.
-            if (GLvars.resetIns == active)
+            if (GLvars.resetIns)
             {
                 this.moved = false;
                 this.jumped = false;
@@ -81,23 +80,23 @@ public class instructionScript : UnityEngine.MonoBehaviour
                 this.jumped = true;
             if (UnityEngine.Input.GetKeyDown("c"))
                 this.charProg = true;
-            if (this.moved == active)
+            if (this.moved)
                 this.ins.text = "Good job! Now press the \n up key to jump";
-            if (this.jumped == active)
+            if (this.jumped)
                 this.ins.text = "Great! Now walk over \n those coins on the \n ground. The Captain \n expects you to collect \n a certain amount of \n gold on each island, \n shown on the top right.";
             // This only matches while gold is exactly 10; more or less gold drops back to an
             // earlier prompt unless a later check matches.
             if (GLvars.gold == 10)
                 this.ins.text = "Good job! If you collect more \n gold than the Captain wants, \n you can use it to train.\n Press 'c' to see the \n upgrade menu.\n";
-            if (this.charProg == active)
+            if (this.charProg)
                 this.ins.text = "When you have extra gold, \n you can spend it here to gain \n more health or to move faster. \n Press 'c' again or the 'x' at \n the top right to close the menu.\n";
             // Once the upgrade menu has been opened and then closed, this text replaces the menu
             // hint.
-            if (this.charProg == active && !charProgression.showBox)
+            if (this.charProg && !charProgression.showBox)
                 this.ins.text = "Now let's jump \n onto the box to your \n right. Walk up to the box \n and press the up key.";
-            if (GLvars.jumpOnBox == active)
+            if (GLvars.jumpOnBox)
                 this.ins.text = "Now keep climbing up \n these boxes until you \n get to the other side \n of the pile.";
-            if (GLvars.seen == active)
+            if (GLvars.seen)
             {
                 this.lancaster.renderer.enabled = false;
                 this.davey.renderer.enabled = true;
@@ -116,7 +115,7 @@ public class instructionScript : UnityEngine.MonoBehaviour
                 this.ins.text = "Now collect your treasure! \n In order to leave any island,\n you walk to the  right\n until you return to the map.";
             }
         }
-        if (GLvars.level2 == active)
+        if (GLvars.level2)
         {
             GLvars.totalGold = 60;
             // closed hides all level-2 dialogue after 'x' is pressed, and shot moves the dialogue
@@ -134,7 +133,7 @@ public class instructionScript : UnityEngine.MonoBehaviour
             }
             // The retry text is shown only if the level was not won. In this block resetIns is
             // cleared only by the 'x' handler below.
-            if (GLvars.resetIns == active && !instructionScript.closed && !GLvars.wonLevel)
+            if (GLvars.resetIns && !instructionScript.closed && !GLvars.wonLevel)
             {
                 GLvars.monsterDead = false;
                 // closed is already false at this point, because the condition above requires it.
@@ -166,7 +165,7 @@ public class instructionScript : UnityEngine.MonoBehaviour
                 GLvars.resetIns = false;
             }
         }
-        if (GLvars.level3 == active)
+        if (GLvars.level3)
         {
             GLvars.totalGold = 50;
             if (!instructionScript.closed)
@@ -174,9 +173,9 @@ public class instructionScript : UnityEngine.MonoBehaviour
             // swordSelect is set by 's', the key the prompt names.
             if (UnityEngine.Input.GetKeyDown("s"))
                 this.swordSelect = true;
-            if (this.swordSelect == active && !instructionScript.closed)
+            if (this.swordSelect && !instructionScript.closed)
                 this.ins.text = "This sword works just \n like your wooden sword \n did. Press the space bar \n to stab. \n Press \'x\' to continue.";
-            if (GLvars.resetIns == active && !instructionScript.closed && !GLvars.wonLevel)
+            if (GLvars.resetIns && !instructionScript.closed && !GLvars.wonLevel)
             {
                 GLvars.monsterDead = false;
                 instructionScript.closed = false;
@@ -204,7 +203,7 @@ public class instructionScript : UnityEngine.MonoBehaviour
                 this.ins.text = string.Empty;
             }
         }
-        if (GLvars.level4 == active)
+        if (GLvars.level4)
         {
             GLvars.totalGold = 50;
             // landed freezes the hook tutorial after the first successful grapple, so the earlier
@@ -216,14 +215,14 @@ public class instructionScript : UnityEngine.MonoBehaviour
                 this.ins.text = "Press \'h\' to select the \n grappling hook.";
             if (GLvars.currWeapon == "hook" && !instructionScript.closed && !GLvars.hookLanded && !this.landed)
                 this.ins.text = "Stand below the branch and \n press the space bar to fire \n the grappling hook.";
-            if (GLvars.hookLanded == active && !instructionScript.closed && !this.landed)
+            if (GLvars.hookLanded && !instructionScript.closed && !this.landed)
             {
                 // Set before the text so the guarded prompts above stop matching from the next
                 // frame on.
                 this.landed = true;
                 this.ins.text = "Great job! Keep exploring \n the island and defend \n yourself from Circe and \n her pigs. \n Press \'x\' to continue.";
             }
-            if (GLvars.resetIns == active && !instructionScript.closed && !GLvars.wonLevel)
+            if (GLvars.resetIns && !instructionScript.closed && !GLvars.wonLevel)
             {
                 GLvars.monsterDead = false;
                 instructionScript.closed = false;
@@ -248,12 +247,12 @@ public class instructionScript : UnityEngine.MonoBehaviour
                 this.ins.text = string.Empty;
             }
         }
-        if (GLvars.level5 == active)
+        if (GLvars.level5)
         {
             GLvars.totalGold = 70;
             if (!instructionScript.closed)
                 this.ins.text = "You now have a new gun \n that can do more damage. \n Be careful...if Calypso \n hits you with her magic,\n you may get confused \n about what is left and \n what is right. \n Press \'x\' to continue.";
-            if (GLvars.resetIns == active && !instructionScript.closed && !GLvars.wonLevel)
+            if (GLvars.resetIns && !instructionScript.closed && !GLvars.wonLevel)
             {
                 GLvars.monsterDead = false;
                 instructionScript.closed = false;
@@ -279,12 +278,12 @@ public class instructionScript : UnityEngine.MonoBehaviour
                 this.ins.text = string.Empty;
             }
         }
-        if (GLvars.level6 == active)
+        if (GLvars.level6)
         {
             GLvars.totalGold = 60;
             if (!instructionScript.closed)
                 this.ins.text = "You now have a new sword \n that can do more damage. \n Try not to fall in the water.\n Be careful, if a Siren \n hits you with her magic, \n you may be slowed down. \n Press \'x\' to continue.";
-            if (GLvars.resetIns == active && !instructionScript.closed && !GLvars.wonLevel)
+            if (GLvars.resetIns && !instructionScript.closed && !GLvars.wonLevel)
             {
                 GLvars.monsterDead = false;
                 instructionScript.closed = false;
@@ -310,12 +309,12 @@ public class instructionScript : UnityEngine.MonoBehaviour
                 this.ins.text = string.Empty;
             }
         }
-        if (GLvars.level7 == active)
+        if (GLvars.level7)
         {
             GLvars.totalGold = 90;
             if (!instructionScript.closed)
                 this.ins.text = "You now have a new \n grappling hook that can \n reach greater heights. \n Be careful, if Apollo\'s arrows \n hit you, you may be blinded. \n Press \'x\' to continue.";
-            if (GLvars.resetIns == active && !instructionScript.closed && !GLvars.wonLevel)
+            if (GLvars.resetIns && !instructionScript.closed && !GLvars.wonLevel)
             {
                 GLvars.monsterDead = false;
                 instructionScript.closed = false;
@@ -341,7 +340,7 @@ public class instructionScript : UnityEngine.MonoBehaviour
                 this.ins.text = string.Empty;
             }
         }
-        if (GLvars.level8 == active)
+        if (GLvars.level8)
         {
             // The final level has no gold goal.
             GLvars.totalGold = 0;
@@ -349,19 +348,19 @@ public class instructionScript : UnityEngine.MonoBehaviour
             // player has chosen.
             if (!instructionScript.closed && !this.answered)
                 this.ins.text = "Fighting the Captain? \n That\'s a gutsy move.";
-            if (GLvars.ask == active && !instructionScript.closed && !this.answered)
+            if (GLvars.ask && !instructionScript.closed && !this.answered)
             {
                 this.back.renderer.enabled = true;
                 this.davey.renderer.enabled = true;
                 // The current weapon is stored in weapon when the offer first shows, and the player
                 // is disarmed while it is shown; monsters are paused through pauseMon.
-                if (GLvars.pauseMon != active)
+                if (!GLvars.pauseMon)
                     this.weapon = GLvars.currWeapon;
                 GLvars.pauseMon = true;
                 GLvars.currWeapon = "unequipped";
                 this.ins.text = "Your will be stronger than \nI anticipated...I\'ll tell ye what. \nIf ya find the golden fleece on \none of the islands and bring it \nback ta me, I\'ll give ye my ship. \n(Press \'y\' to accept \nand \'n\' to deny)\n";
             }
-            if (GLvars.ask == active && UnityEngine.Input.GetKeyDown("y") && !instructionScript.closed && !this.answered)
+            if (GLvars.ask && UnityEngine.Input.GetKeyDown("y") && !instructionScript.closed && !this.answered)
             {
                 this.answered = true;
                 GLvars.pauseMon = false;
@@ -369,7 +368,7 @@ public class instructionScript : UnityEngine.MonoBehaviour
             }
             // This check has no answered guard, so 'n' can still start the fight after 'y' was
             // pressed, as long as ask is still true.
-            if (GLvars.ask == active && UnityEngine.Input.GetKeyDown("n") && !instructionScript.closed)
+            if (GLvars.ask && UnityEngine.Input.GetKeyDown("n") && !instructionScript.closed)
             {
                 GLvars.ask = false;
                 this.answered = true;
@@ -384,7 +383,7 @@ public class instructionScript : UnityEngine.MonoBehaviour
             }
             // Going to the map clears ask and answered, so the offer can be made again after
             // returning, and ends the offer's pause.
-            if (GLvars.ask == active && UnityEngine.Input.GetKeyDown("m"))
+            if (GLvars.ask && UnityEngine.Input.GetKeyDown("m"))
             {
                 GLvars.ask = false;
                 this.answered = false;
@@ -393,7 +392,7 @@ public class instructionScript : UnityEngine.MonoBehaviour
             }
             // The fleece is handed over only with Enter while on level 8 after it has been
             // collected. This check does not depend on ask or on the dialogue state.
-            if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Return) && GLvars.fleeceGot == active && GLvars.level8 == active)
+            if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Return) && GLvars.fleeceGot && GLvars.level8)
             {
                 GLvars.fleeceGiven = true;
                 UnityEngine.Application.LoadLevel("endConvo");
@@ -406,7 +405,7 @@ public class instructionScript : UnityEngine.MonoBehaviour
                 this.ins.text = string.Empty;
                 GLvars.ask = false;
                 // Closing the offer unanswered gives the stored weapon back and lets the monsters go on.
-                if (GLvars.pauseMon == active)
+                if (GLvars.pauseMon)
                 {
                     GLvars.pauseMon = false;
                     GLvars.currWeapon = this.weapon;

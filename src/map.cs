@@ -29,46 +29,45 @@ public class map : MonoBehaviour
 	// Use this for initialization
 	void Start () 
 	{
-		bool test = true;
 		Screen.showCursor = false;
 
-		if(GLvars.level1won == test)
+		if(GLvars.level1won)
 		{
 			ax.renderer.enabled = true;
 		}
 		
-		if(GLvars.level2won == test)
+		if(GLvars.level2won)
 		{
 			bx.renderer.enabled = true;
 		}
 
-		if(GLvars.level3won == test)
+		if(GLvars.level3won)
 		{
 			cx.renderer.enabled = true;
 		}
 		
-		if(GLvars.level4won == test)
+		if(GLvars.level4won)
 		{
 			dx.renderer.enabled = true;
 		}
 
-		if(GLvars.level5won == test)
+		if(GLvars.level5won)
 		{
 			ex.renderer.enabled = true;
 		}
 		
-		if(GLvars.level6won == test)
+		if(GLvars.level6won)
 		{
 			fx.renderer.enabled = true;
 		}
 
-		if(GLvars.level7won == test)
+		if(GLvars.level7won)
 		{
 			gx.renderer.enabled = true;
 		}
 
 		// The special text only shows before level 1 is won.
-		if(GLvars.level1won != test)
+		if(!GLvars.level1won)
 		{
 			specialTxt.enabled = true;
 		}
@@ -77,21 +76,21 @@ public class map : MonoBehaviour
 			specialTxt.enabled = false;
 		}
 
-		if(GLvars.level1won == test)
+		if(GLvars.level1won)
 		{
 			b.enabled = true;
 			c.enabled = true;
 			d.enabled = true;
 		}
 		
-		if(GLvars.level2won == test && GLvars.level3won == test && GLvars.level4won == test)
+		if(GLvars.level2won && GLvars.level3won && GLvars.level4won)
 		{
 			e.enabled = true;
 			f.enabled = true;
 			g.enabled = true;
 		}
 		
-		if(GLvars.level5won == test && GLvars.level6won == test && GLvars.level7won == test)
+		if(GLvars.level5won && GLvars.level6won && GLvars.level7won)
 		{
 			h.enabled = true;
 		}
@@ -100,7 +99,6 @@ public class map : MonoBehaviour
 	// Update is called once per frame
 	void Update () 
 	{
-		bool test = true;
 		// Exactly one level flag must be true, since enemy scripts branch on these flags. Level 1
 		// always resets the equipment to the starting sword with no gun or hook.
 		if(Input.GetKeyDown("a"))
@@ -121,7 +119,7 @@ public class map : MonoBehaviour
 			Application.LoadLevel("introLevel1");
 		}
 		
-		if(Input.GetKeyDown("b") && GLvars.level1won == test)
+		if(Input.GetKeyDown("b") && GLvars.level1won)
 		{
 			GLvars.level1 = false;
 			GLvars.level2 = true;
@@ -142,7 +140,7 @@ public class map : MonoBehaviour
 			Application.LoadLevel("introLevel2");
 		}
 		
-		if(Input.GetKeyDown("c") && GLvars.level1won == test)
+		if(Input.GetKeyDown("c") && GLvars.level1won)
 		{
 			GLvars.level1 = false;
 			GLvars.level2 = false;
@@ -171,7 +169,7 @@ public class map : MonoBehaviour
 			Application.LoadLevel("introLevel3");
 		}
 		
-		if(Input.GetKeyDown("d") && GLvars.level1won == test)
+		if(Input.GetKeyDown("d") && GLvars.level1won)
 		{
 			GLvars.level1 = false;
 			GLvars.level2 = false;
@@ -197,7 +195,7 @@ public class map : MonoBehaviour
 			Application.LoadLevel("introLevel4");
 		}
 
-		if(Input.GetKeyDown("e") && GLvars.level2won == test && GLvars.level3won == test && GLvars.level4won == test)
+		if(Input.GetKeyDown("e") && GLvars.level2won && GLvars.level3won && GLvars.level4won)
 		{
 			GLvars.level1 = false;
 			GLvars.level2 = false;
@@ -216,7 +214,7 @@ public class map : MonoBehaviour
 			Application.LoadLevel("introLevel5");
 		}
 		
-		if(Input.GetKeyDown("f") && GLvars.level2won == test && GLvars.level3won == test && GLvars.level4won == test)
+		if(Input.GetKeyDown("f") && GLvars.level2won && GLvars.level3won && GLvars.level4won)
 		{
 			GLvars.level1 = false;
 			GLvars.level2 = false;
@@ -237,7 +235,7 @@ public class map : MonoBehaviour
 		}
 		
 		
-		if(Input.GetKeyDown("g") && GLvars.level2won == test && GLvars.level3won == test && GLvars.level4won == test)
+		if(Input.GetKeyDown("g") && GLvars.level2won && GLvars.level3won && GLvars.level4won)
 		{
 			GLvars.level1 = false;
 			GLvars.level2 = false;
@@ -256,7 +254,7 @@ public class map : MonoBehaviour
 			Application.LoadLevel("introLevel7");
 		}
 
-		if(Input.GetKeyDown("h") && GLvars.level5won == test && GLvars.level6won == test && GLvars.level7won == test)
+		if(Input.GetKeyDown("h") && GLvars.level5won && GLvars.level6won && GLvars.level7won)
 		{
 			GLvars.level1 = false;
 			GLvars.level2 = false;

@@ -56,7 +56,6 @@ public class monsterReal : UnityEngine.MonoBehaviour
     
     public virtual void Update()
     {
-        bool active = true;
         // The animation moves forward every 8 frames and cycles through 4 sprites, so monsLeft and
         // monsRight each need at least 4 entries.
         if (UnityEngine.Time.frameCount % 8 == 0)
@@ -93,9 +92,9 @@ public class monsterReal : UnityEngine.MonoBehaviour
             monsterReal.left = false;
             monsterReal.right = false;
         }
-        if (monsterReal.right == active)
+        if (monsterReal.right)
             ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = this.monsRight[this.spriteIndex];
-        else if (monsterReal.left == active)
+        else if (monsterReal.left)
             ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = this.monsLeft[this.spriteIndex];
         // Treasure is created at z -0.4; Destroy takes effect at the end of the frame, so the rest
         // of this Update still runs.
@@ -106,7 +105,7 @@ public class monsterReal : UnityEngine.MonoBehaviour
             GLvars.deadMonster = true;
             UnityEngine.Object.Destroy(this.gameObject);
         }
-        if (this.monSeen == active)
+        if (this.monSeen)
             this.attack = true;
         if (!this.monSeen)
             this.attack = false;
@@ -116,15 +115,15 @@ public class monsterReal : UnityEngine.MonoBehaviour
         UnityEngine.Vector3 leftPos;
         // The enemy moves 0.02 units per frame, so its speed depends on the frame rate: at 60 fps
         // that is 1.2 units per second.
-        if (this.attack == active)
-            if (monsterReal.right == active)
+        if (this.attack)
+            if (monsterReal.right)
             {
                 rightX = this.transform.position.x + 0.02f;
                 rightPos = this.transform.position;
                 rightPos.x = rightX;
                 this.transform.position = rightPos;
             }
-            else if (monsterReal.left == active)
+            else if (monsterReal.left)
             {
                 leftX = this.transform.position.x - 0.02f;
                 leftPos = this.transform.position;

@@ -52,7 +52,6 @@ public class monsterReal1 : UnityEngine.MonoBehaviour
     
     public virtual void Update()
     {
-        bool active = true;
         // Animation runs slower than monsterReal, every 12 frames, and still uses 4 sprites.
         if (UnityEngine.Time.frameCount % 12 == 0)
         {
@@ -86,9 +85,9 @@ public class monsterReal1 : UnityEngine.MonoBehaviour
         }
         else
             GLvars.seen = false;
-        if (monsterReal1.right == active)
+        if (monsterReal1.right)
             ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = this.monsRight[this.spriteIndex];
-        else if (monsterReal1.left == active)
+        else if (monsterReal1.left)
             ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = this.monsLeft[this.spriteIndex];
         if (this.health <= 0)
         {
@@ -101,11 +100,11 @@ public class monsterReal1 : UnityEngine.MonoBehaviour
         }
         // Attacking follows the shared GLvars.seen, so another enemy spotting the player can start
         // this one firing.
-        if (GLvars.seen == active)
+        if (GLvars.seen)
             this.attack = true;
         if (!GLvars.seen)
             this.attack = false;
-        if (this.attack == active)
+        if (this.attack)
         {
             this.currTime = UnityEngine.Time.time;
             // Fires at most once every 5 seconds; initTime is set in Start, so the first shot

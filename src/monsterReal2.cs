@@ -36,7 +36,6 @@ public class monsterReal2 :MonoBehaviour
 	// Use this for initialization
 	void Start ()
 	{
-		bool test = true;
 		monsterSeen = false;
 		asked = false;
 		position = ((int)transform.position.x);
@@ -48,12 +47,12 @@ public class monsterReal2 :MonoBehaviour
 		hit = false;
 		// Starting health depends on the active level: 50 on levels 2 to 4, 150 on level 8,
 		// otherwise 100. beginHealth keeps the start value for the health bar ratio.
-		if(GLvars.level2 == test || GLvars.level3 == test || GLvars.level4 == test)
+		if(GLvars.level2 || GLvars.level3 || GLvars.level4)
 		{
 			health = 50;
 			beginHealth = 50;
 		}
-		else if(GLvars.level8 == test)
+		else if(GLvars.level8)
 		{
 			health = 150;
 			beginHealth = 150;
@@ -73,11 +72,10 @@ public class monsterReal2 :MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		bool test = true;
 
 		// On level 8, once health falls to half, the instruction prompt opens a single time; asked
 		// stops it reopening every frame.
-		if(GLvars.level8==test && health <= beginHealth/2 && !asked)
+		if(GLvars.level8 && health <= beginHealth/2 && !asked)
 		{
 			instructionScript.closed = false;
 			GLvars.ask = true;
@@ -159,12 +157,12 @@ public class monsterReal2 :MonoBehaviour
 			GLvars.seen = false;
 		}
 
-		if(right == test && !GLvars.pauseMon)
+		if(right && !GLvars.pauseMon)
 		{
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = monsRight[spriteIndex];
 		}
 		
-		else if(left == test && !GLvars.pauseMon)
+		else if(left && !GLvars.pauseMon)
 		{
 			((SpriteRenderer)GetComponent(typeof(SpriteRenderer))).sprite = monsLeft[spriteIndex];
 		}
@@ -173,7 +171,7 @@ public class monsterReal2 :MonoBehaviour
 		// this frame.
 		if(health <= 0)
 		{
-			if(GLvars.level8 == test)
+			if(GLvars.level8)
 			{
 				Application.LoadLevel("endConvo");
 			}
@@ -185,7 +183,7 @@ public class monsterReal2 :MonoBehaviour
 			Destroy(this.gameObject);
 		}
 
-		if(monsterSeen == test)
+		if(monsterSeen)
 		{
 			attack = true;
 		}
@@ -195,21 +193,21 @@ public class monsterReal2 :MonoBehaviour
 			attack = false;
 		}
 
-		if(right == test && !GLvars.pauseMon)
+		if(right && !GLvars.pauseMon)
 		{
 			transform.position = new Vector3(transform.position.x + (float)0.02,transform.position.y,transform.position.z);
 		}
 
-		else if (left == test && !GLvars.pauseMon)
+		else if (left && !GLvars.pauseMon)
 		{
 			transform.position = new Vector3(transform.position.x - (float)0.02, transform.position.y,transform.position.z);
 		}
 
-		if(attack == test)
+		if(attack)
 		{
 			currTime = Time.time;
 			int shootTime;
-			if(GLvars.level8 == test)
+			if(GLvars.level8)
 			{
 				shootTime = 2;
 			}
@@ -249,7 +247,7 @@ public class monsterReal2 :MonoBehaviour
 						AudioSource.PlayClipAtPoint (Resources.Load("Sounds/arrowSound") as AudioClip, transform.position, GLvars.arrowVol);
 					else if(GLvars.level8)
 						AudioSource.PlayClipAtPoint (Resources.Load("Sounds/gunSound") as AudioClip, transform.position, GLvars.gunVol);
-					if(GLvars.level8 == test)
+					if(GLvars.level8)
 					{
 						Instantiate(bullet, new Vector3(transform.position.x,transform.position.y-(float)0.2,(float)(-0.4)),Quaternion.identity);
 					}

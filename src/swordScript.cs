@@ -20,15 +20,14 @@ public class swordScript : MonoBehaviour
 	/// </summary>
 	void OnCollisionEnter(Collision col)
 	{
-		bool test = true;
-		if(col.gameObject.CompareTag("monster") && charScript.attack == test)
+		if(col.gameObject.CompareTag("monster") && charScript.attack)
 		{
 			// testMonsterScript.health is static, so this hit damages every test monster at once.
 			testMonsterScript.health = (int)(testMonsterScript.health - GLvars.swordDamage); 
 		}
 	
 
-		if(col.gameObject.CompareTag("monster1") && charScript.attack == test)
+		if(col.gameObject.CompareTag("monster1") && charScript.attack)
 		{
 			monsterReal realTester = (monsterReal)col.gameObject.GetComponent(typeof(monsterReal));
 			realTester.health = (int)(realTester.health - GLvars.swordDamage);
@@ -47,13 +46,13 @@ public class swordScript : MonoBehaviour
 			}
 		}
 
-		if(col.gameObject.CompareTag("monster3") && charScript.attack == test)
+		if(col.gameObject.CompareTag("monster3") && charScript.attack)
 		{
 			monsterReal1 level2Tester = (monsterReal1)col.gameObject.GetComponent(typeof(monsterReal1));
 			level2Tester.health = (int)(level2Tester.health - GLvars.swordDamage);
 		}
 
-		if(col.gameObject.CompareTag("monster2") && charScript.attack == test)
+		if(col.gameObject.CompareTag("monster2") && charScript.attack)
 		{
 			monsterReal2 realTester = (monsterReal2)col.gameObject.GetComponent(typeof(monsterReal2));
 			realTester.health = realTester.health - GLvars.swordDamage;
