@@ -29,8 +29,8 @@ public class swordScript : MonoBehaviour
 
 		if(col.gameObject.CompareTag("monster1") && charScript.attack)
 		{
-			monsterReal realTester = (monsterReal)col.gameObject.GetComponent(typeof(monsterReal));
-			realTester.health = (int)(realTester.health - GLvars.swordDamage);
+			monsterReal monScript = (monsterReal)col.gameObject.GetComponent(typeof(monsterReal));
+			monScript.health = (int)(monScript.health - GLvars.swordDamage);
 		
 			// Pushes the enemy away from the sword by GLvars.react.
 			if(transform.position.x >= col.transform.position.x)
@@ -48,14 +48,14 @@ public class swordScript : MonoBehaviour
 
 		if(col.gameObject.CompareTag("monster3") && charScript.attack)
 		{
-			monsterReal1 level2Tester = (monsterReal1)col.gameObject.GetComponent(typeof(monsterReal1));
-			level2Tester.health = (int)(level2Tester.health - GLvars.swordDamage);
+			monsterReal1 mon1Script = (monsterReal1)col.gameObject.GetComponent(typeof(monsterReal1));
+			mon1Script.health = (int)(mon1Script.health - GLvars.swordDamage);
 		}
 
 		if(col.gameObject.CompareTag("monster2") && charScript.attack)
 		{
-			monsterReal2 realTester = (monsterReal2)col.gameObject.GetComponent(typeof(monsterReal2));
-			realTester.health = realTester.health - GLvars.swordDamage;
+			monsterReal2 mon2Script = (monsterReal2)col.gameObject.GetComponent(typeof(monsterReal2));
+			mon2Script.health = mon2Script.health - GLvars.swordDamage;
 			
 			if(transform.position.x >= col.transform.position.x)
 			{
