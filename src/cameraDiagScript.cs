@@ -9,13 +9,11 @@ public class cameraDiagScript : MonoBehaviour {
     void Start () {
         // A fresh AudioSource is added each time this starts; the volume is read once and not
         // tracked after.
-        AudioSource tmp = null;
-
-        tmp = (AudioSource)gameObject.AddComponent("AudioSource");
-            tmp.clip = (AudioClip)Resources.Load("Sounds/Music/Main theme");
-            tmp.volume = GLvars.musicVol;
-            tmp.loop = true;
-            tmp.Play();    
+        AudioSource music = (AudioSource)gameObject.AddComponent("AudioSource");
+        music.clip = (AudioClip)Resources.Load("Sounds/Music/Main theme");
+        music.volume = GLvars.musicVol;
+        music.loop = true;
+        music.Play();
     }
 	
 	// Update is called once per frame

@@ -7,14 +7,12 @@ public class cameraMapScript : MonoBehaviour {
 	
 	// Use this for initialization
 	void Start () {
-        AudioSource tmp = null;
-
         // Volume is taken from GLvars.musicVol once, at start.
-        tmp = (AudioSource)gameObject.AddComponent("AudioSource");
-            tmp.clip = (AudioClip)Resources.Load("Sounds/Music/Travel");
-            tmp.volume = GLvars.musicVol;
-            tmp.loop = true;
-            tmp.Play();
+        AudioSource music = (AudioSource)gameObject.AddComponent("AudioSource");
+        music.clip = (AudioClip)Resources.Load("Sounds/Music/Travel");
+        music.volume = GLvars.musicVol;
+        music.loop = true;
+        music.Play();
     }
 	
 	// Update is called once per frame

@@ -8,27 +8,25 @@ public class cameraScript : MonoBehaviour {
     public GameObject player;
  	// Use this for initialization
 	void Start () {
-        AudioSource tmp = null;
-
-        tmp = (AudioSource)gameObject.AddComponent("AudioSource");
-            tmp.volume = GLvars.musicVol;
-            tmp.loop = true;
+        AudioSource music = (AudioSource)gameObject.AddComponent("AudioSource");
+        music.volume = GLvars.musicVol;
+        music.loop = true;
 
         // The first matching group wins; with no level flag set the clip stays unset and Play has
         // nothing to play.
         if (GLvars.level1 || GLvars.level2 || GLvars.level3 || GLvars.level4)
         {
-            tmp.clip = (AudioClip)Resources.Load("Sounds/Music/Island theme");
+            music.clip = (AudioClip)Resources.Load("Sounds/Music/Island theme");
         }
         else if (GLvars.level5 || GLvars.level6 || GLvars.level7)
         {
-            tmp.clip = (AudioClip)Resources.Load("Sounds/Music/Island Theme 2");
+            music.clip = (AudioClip)Resources.Load("Sounds/Music/Island Theme 2");
         }
         else if (GLvars.level8)
         {
-            tmp.clip = (AudioClip)Resources.Load("Sounds/Music/Boss Fight(fixed)");
+            music.clip = (AudioClip)Resources.Load("Sounds/Music/Boss Fight(fixed)");
         }
-            tmp.Play();
+        music.Play();
 	}
 	
 	// Update is called once per frame

@@ -109,25 +109,19 @@ public class monsterReal : UnityEngine.MonoBehaviour
             this.attack = true;
         if (!this.monSeen)
             this.attack = false;
-        float rightX;
-        UnityEngine.Vector3 rightPos;
-        float leftX;
-        UnityEngine.Vector3 leftPos;
         // The enemy moves 0.02 units per frame, so its speed depends on the frame rate: at 60 fps
         // that is 1.2 units per second.
         if (this.attack)
             if (monsterReal.right)
             {
-                rightX = this.transform.position.x + 0.02f;
-                rightPos = this.transform.position;
-                rightPos.x = rightX;
+                UnityEngine.Vector3 rightPos = this.transform.position;
+                rightPos.x = this.transform.position.x + 0.02f;
                 this.transform.position = rightPos;
             }
             else if (monsterReal.left)
             {
-                leftX = this.transform.position.x - 0.02f;
-                leftPos = this.transform.position;
-                leftPos.x = leftX;
+                UnityEngine.Vector3 leftPos = this.transform.position;
+                leftPos.x = this.transform.position.x - 0.02f;
                 this.transform.position = leftPos;
             }
     }
@@ -145,24 +139,18 @@ public class monsterReal : UnityEngine.MonoBehaviour
             else if (GLvars.characterGender == "male")
                 UnityEngine.AudioSource.PlayClipAtPoint((UnityEngine.AudioClip)UnityEngine.Resources.Load("Sounds/maleOuch"), this.transform.position, GLvars.ouchVol);
             GLvars.charHealth -= 10;
-            float leftX;
-            UnityEngine.Vector3 leftPos;
-            float rightX;
-            UnityEngine.Vector3 rightPos;
             // The second check reads the position after the first push. A player exactly level
             // with the enemy is pushed right only.
             if (!(col.transform.position.x >= this.transform.position.x))
             {
-                leftX = col.transform.position.x - GLvars.react;
-                leftPos = col.transform.position;
-                leftPos.x = leftX;
+                UnityEngine.Vector3 leftPos = col.transform.position;
+                leftPos.x = col.transform.position.x - GLvars.react;
                 col.transform.position = leftPos;
             }
             if (!(col.transform.position.x < this.transform.position.x))
             {
-                rightX = col.transform.position.x + GLvars.react;
-                rightPos = col.transform.position;
-                rightPos.x = rightX;
+                UnityEngine.Vector3 rightPos = col.transform.position;
+                rightPos.x = col.transform.position.x + GLvars.react;
                 col.transform.position = rightPos;
             }
         }

@@ -144,24 +144,18 @@ public class monsterReal1 : UnityEngine.MonoBehaviour
             else if (GLvars.characterGender == "male")
                 UnityEngine.AudioSource.PlayClipAtPoint((UnityEngine.AudioClip)UnityEngine.Resources.Load("Sounds/maleOuch"), this.transform.position, GLvars.ouchVol);
             GLvars.charHealth -= 10;
-            float leftX;
-            UnityEngine.Vector3 leftPos;
-            float rightX;
-            UnityEngine.Vector3 rightPos;
             // The same knockback as monsterReal: push away by GLvars.react, with a tie pushing
             // right.
             if (!(col.transform.position.x >= this.transform.position.x))
             {
-                leftX = col.transform.position.x - GLvars.react;
-                leftPos = col.transform.position;
-                leftPos.x = leftX;
+                UnityEngine.Vector3 leftPos = col.transform.position;
+                leftPos.x = col.transform.position.x - GLvars.react;
                 col.transform.position = leftPos;
             }
             if (!(col.transform.position.x < this.transform.position.x))
             {
-                rightX = col.transform.position.x + GLvars.react;
-                rightPos = col.transform.position;
-                rightPos.x = rightX;
+                UnityEngine.Vector3 rightPos = col.transform.position;
+                rightPos.x = col.transform.position.x + GLvars.react;
                 col.transform.position = rightPos;
             }
         }

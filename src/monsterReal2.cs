@@ -175,7 +175,7 @@ public class monsterReal2 :MonoBehaviour
 			{
 				Application.LoadLevel("endConvo");
 			}
-			Instantiate(treasure, new Vector3(transform.position.x,transform.position.y,(float)(-0.4)),Quaternion.identity);
+			Instantiate(treasure, new Vector3(transform.position.x,transform.position.y,-0.4f),Quaternion.identity);
 			GLvars.deadMonster = true;
 			monsterSeen = false;
 			GLvars.seen = false;
@@ -195,12 +195,12 @@ public class monsterReal2 :MonoBehaviour
 
 		if(right && !GLvars.pauseMon)
 		{
-			transform.position = new Vector3(transform.position.x + (float)0.02,transform.position.y,transform.position.z);
+			transform.position = new Vector3(transform.position.x + 0.02f,transform.position.y,transform.position.z);
 		}
 
 		else if (left && !GLvars.pauseMon)
 		{
-			transform.position = new Vector3(transform.position.x - (float)0.02, transform.position.y,transform.position.z);
+			transform.position = new Vector3(transform.position.x - 0.02f, transform.position.y,transform.position.z);
 		}
 
 		if(attack)
@@ -249,11 +249,11 @@ public class monsterReal2 :MonoBehaviour
 						AudioSource.PlayClipAtPoint (Resources.Load("Sounds/gunSound") as AudioClip, transform.position, GLvars.gunVol);
 					if(GLvars.level8)
 					{
-						Instantiate(bullet, new Vector3(transform.position.x,transform.position.y-(float)0.2,(float)(-0.4)),Quaternion.identity);
+						Instantiate(bullet, new Vector3(transform.position.x,transform.position.y-0.2f,-0.4f),Quaternion.identity);
 					}
 					else
 					{
-						Instantiate(bullet, new Vector3(transform.position.x,transform.position.y,(float)(-0.4)),Quaternion.identity);
+						Instantiate(bullet, new Vector3(transform.position.x,transform.position.y,-0.4f),Quaternion.identity);
 					}
 				}
 			}

@@ -19,11 +19,11 @@ public class sirenBullet : MonoBehaviour
 	{
 		if(!realRight)
 		{
-			transform.position = new Vector3(transform.position.x - (float)0.05,transform.position.y,transform.position.z);
+			transform.position = new Vector3(transform.position.x - 0.05f,transform.position.y,transform.position.z);
 		}
 		else
 		{
-			transform.position = new Vector3(transform.position.x + (float)0.05,transform.position.y,transform.position.z);
+			transform.position = new Vector3(transform.position.x + 0.05f,transform.position.y,transform.position.z);
 		}
 	}
 

@@ -45,7 +45,7 @@ public class testMonsterScript : MonoBehaviour
 		// Breaks below 10 rather than at 0, dropping treasure.
 		if (health < 10)
 		{
-			Instantiate(treasure, new Vector3(transform.position.x,transform.position.y,(float)(-0.4)),Quaternion.identity);
+			Instantiate(treasure, new Vector3(transform.position.x,transform.position.y,-0.4f),Quaternion.identity);
 			AudioSource.PlayClipAtPoint (Resources.Load("Sounds/crateSound") as AudioClip, transform.position, GLvars.crateVol);
 			Destroy(this.gameObject);
 		}
