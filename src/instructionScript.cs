@@ -28,10 +28,6 @@ public class instructionScript : UnityEngine.MonoBehaviour
     public UnityEngine.GameObject cap;
     public UnityEngine.GameObject monster;
     
-    public instructionScript()
-    {
-    }
-    
     /// <summary>
     /// Runs once per scene load, so every tutorial step starts over and the first prompt is the
     /// movement hint.

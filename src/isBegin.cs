@@ -6,10 +6,6 @@
 public class isBegin : UnityEngine.MonoBehaviour
 {
     
-    public isBegin()
-    {
-    }
-    
     public virtual void Start()
     {
     }

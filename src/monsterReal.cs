@@ -32,10 +32,6 @@ public class monsterReal : UnityEngine.MonoBehaviour
     public UnityEngine.GameObject barrier;
     public bool monSeen;
     
-    public monsterReal()
-    {
-    }
-    
     public virtual void Start()
     {
         this.monSeen = false;

@@ -28,10 +28,6 @@ public class monsterReal1 : UnityEngine.MonoBehaviour
     public int spriteIndex;
     public bool asked;
     
-    public monsterReal1()
-    {
-    }
-    
     public virtual void Start()
     {
         this.asked = false;
