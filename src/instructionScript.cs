@@ -139,9 +139,9 @@ public class instructionScript : UnityEngine.MonoBehaviour
                 this.davey.renderer.enabled = true;
                 this.ins.text = "It looks like you were \n bested. Try to make your \n way through this island \n again! Press \'x\' to continue.";
             }
-            // Boo runtime equality is used because GLvars.monsterDead may be held as an object; a
-            // plain bool check here would not compile the same way.
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(GLvars.monsterDead, true))
+            // object.Equals is used because GLvars.monsterDead is an object holding a boxed bool; a
+            // plain bool check here would not compile.
+            if (object.Equals(GLvars.monsterDead, true))
             {
                 this.davey.renderer.enabled = false;
                 this.monster.renderer.enabled = true;
@@ -180,7 +180,7 @@ public class instructionScript : UnityEngine.MonoBehaviour
                 this.davey.renderer.enabled = true;
                 this.ins.text = "It looks like you were \n bested. Try to make your \n way through this island \n again! \n Press \'x\' to continue.";
             }
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(GLvars.monsterDead, true))
+            if (object.Equals(GLvars.monsterDead, true))
             {
                 this.davey.renderer.enabled = false;
                 this.monster.renderer.enabled = true;
@@ -226,7 +226,7 @@ public class instructionScript : UnityEngine.MonoBehaviour
                 this.davey.renderer.enabled = true;
                 this.ins.text = "It looks like you were \n bested. Try to make your \n way through this island \n again! Press \'x\' to continue.";
             }
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(GLvars.monsterDead, true))
+            if (object.Equals(GLvars.monsterDead, true))
             {
                 this.davey.renderer.enabled = false;
                 this.monster.renderer.enabled = true;
@@ -257,7 +257,7 @@ public class instructionScript : UnityEngine.MonoBehaviour
                 this.davey.renderer.enabled = true;
                 this.ins.text = "It looks like you were \n bested. Try to make your \n way through this island \n again! Press \'x\' to continue.";
             }
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(GLvars.monsterDead, true))
+            if (object.Equals(GLvars.monsterDead, true))
             {
                 this.davey.renderer.enabled = false;
                 this.monster.renderer.enabled = true;
@@ -288,7 +288,7 @@ public class instructionScript : UnityEngine.MonoBehaviour
                 this.davey.renderer.enabled = true;
                 this.ins.text = "It looks like you were \n bested. Try to make your \n way through this island \n again! Press \'x\' to continue.";
             }
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(GLvars.monsterDead, true))
+            if (object.Equals(GLvars.monsterDead, true))
             {
                 this.davey.renderer.enabled = false;
                 this.monster.renderer.enabled = true;
@@ -319,7 +319,7 @@ public class instructionScript : UnityEngine.MonoBehaviour
                 this.davey.renderer.enabled = true;
                 this.ins.text = "It looks like you were \n bested. Try to make your \n way through this island \n again! Press \'x\' to continue.";
             }
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(GLvars.monsterDead, true))
+            if (object.Equals(GLvars.monsterDead, true))
             {
                 this.davey.renderer.enabled = false;
                 this.monster.renderer.enabled = true;
