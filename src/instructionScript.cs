@@ -1,11 +1,13 @@
+using UnityEngine;
+
 /// <summary>
 /// Drives the on-screen tutorial and story text for whichever level flag in GLvars is set, and
 /// shows or hides the character portraits that go with it.
 /// </summary>
 [System.Serializable]
-public class instructionScript : UnityEngine.MonoBehaviour
+public class instructionScript : MonoBehaviour
 {
-    public UnityEngine.GUIText ins;
+    public GUIText ins;
     public bool moved;
     public bool jumped;
     public bool swordSelect;
@@ -17,16 +19,16 @@ public class instructionScript : UnityEngine.MonoBehaviour
     /// </summary>
     [System.NonSerialized]
     public static bool closed;
-    public UnityEngine.GameObject lancaster;
-    public UnityEngine.GameObject davey;
-    public UnityEngine.GameObject back;
+    public GameObject lancaster;
+    public GameObject davey;
+    public GameObject back;
     public string weapon;
     public bool answered;
     [System.NonSerialized]
     public static bool won;
     public bool landed;
-    public UnityEngine.GameObject cap;
-    public UnityEngine.GameObject monster;
+    public GameObject cap;
+    public GameObject monster;
     
     /// <summary>
     /// Runs once per scene load, so every tutorial step starts over and the first prompt is the
@@ -70,11 +72,11 @@ public class instructionScript : UnityEngine.MonoBehaviour
                 GLvars.jumpOnBox = false;
                 GLvars.resetIns = false;
             }
-            if (UnityEngine.Input.GetKeyDown("right") || UnityEngine.Input.GetKeyDown("left"))
+            if (Input.GetKeyDown("right") || Input.GetKeyDown("left"))
                 this.moved = true;
-            if (UnityEngine.Input.GetKeyDown("up"))
+            if (Input.GetKeyDown("up"))
                 this.jumped = true;
-            if (UnityEngine.Input.GetKeyDown("c"))
+            if (Input.GetKeyDown("c"))
                 this.charProg = true;
             if (this.moved)
                 this.ins.text = "Good job! Now press the \n up key to jump";
@@ -122,7 +124,7 @@ public class instructionScript : UnityEngine.MonoBehaviour
                 this.ins.text = "Press the space bar to \n shoot. You\'ll need to \n defend yourself against \n the sheep and Cyclops.";
             // Any space press before closing counts as the first shot, even without the gun
             // equipped.
-            if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Space) && !instructionScript.closed)
+            if (Input.GetKeyDown(KeyCode.Space) && !instructionScript.closed)
             {
                 this.shot = true;
                 this.ins.text = "Great! Now save those \n bullets...you don\'t have \n many left. Remember that \n you can also use your \n sword by pressing \'s\'! Press \'x\' \n to play level.";
@@ -150,7 +152,7 @@ public class instructionScript : UnityEngine.MonoBehaviour
             }
             // Pressing 'x' closes the dialogue for the rest of the scene and hides the portrait
             // and background. It works even before the prompt asks for it.
-            if (UnityEngine.Input.GetKeyDown("x"))
+            if (Input.GetKeyDown("x"))
             {
                 GLvars.monsterDead = false;
                 this.monster.renderer.enabled = false;
@@ -167,7 +169,7 @@ public class instructionScript : UnityEngine.MonoBehaviour
             if (!instructionScript.closed)
                 this.ins.text = "It looks like you have a \n new sword. Press \'s\' to \n select the metal sword.\n You\'ll need \n to defend yourself against \n the flowers and Lotus Eaters.";
             // swordSelect is set by 's', the key the prompt names.
-            if (UnityEngine.Input.GetKeyDown("s"))
+            if (Input.GetKeyDown("s"))
                 this.swordSelect = true;
             if (this.swordSelect && !instructionScript.closed)
                 this.ins.text = "This sword works just \n like your wooden sword \n did. Press the space bar \n to stab. \n Press \'x\' to continue.";
@@ -187,7 +189,7 @@ public class instructionScript : UnityEngine.MonoBehaviour
                 this.back.renderer.enabled = true;
                 this.ins.text = "Nooooo! I’m wilting! \nI’m wilting! I’m-…..!\n(Press \'x\' to continue)";
             }
-            if (UnityEngine.Input.GetKeyDown("x"))
+            if (Input.GetKeyDown("x"))
             {
                 GLvars.monsterDead = false;
                 this.monster.renderer.enabled = false;
@@ -233,7 +235,7 @@ public class instructionScript : UnityEngine.MonoBehaviour
                 this.back.renderer.enabled = true;
                 this.ins.text = "Well, if I knew you \n minded that much, I \nwould’ve suggested a \n monkey or a llama\n(Press \'x\' to continue)";
             }
-            if (UnityEngine.Input.GetKeyDown("x"))
+            if (Input.GetKeyDown("x"))
             {
                 GLvars.monsterDead = false;
                 this.monster.renderer.enabled = false;
@@ -264,7 +266,7 @@ public class instructionScript : UnityEngine.MonoBehaviour
                 this.back.renderer.enabled = true;
                 this.ins.text = "You’re always welcome \nto stay. But, if you must \ngo, then go in peace young \nhero! Oh, and tell \nLancaster hello for me \nwould you? I must say \nI miss him terribly.\n(Press \'x\' to continue)";
             }
-            if (UnityEngine.Input.GetKeyDown("x"))
+            if (Input.GetKeyDown("x"))
             {
                 GLvars.monsterDead = false;
                 this.monster.renderer.enabled = false;
@@ -295,7 +297,7 @@ public class instructionScript : UnityEngine.MonoBehaviour
                 this.back.renderer.enabled = true;
                 this.ins.text = "Ah! ….Suddenly, we’re… \nfeeling… so… very… \nsleepy….\n(Press \'x\' to continue)";
             }
-            if (UnityEngine.Input.GetKeyDown("x"))
+            if (Input.GetKeyDown("x"))
             {
                 GLvars.monsterDead = false;
                 this.monster.renderer.enabled = false;
@@ -326,7 +328,7 @@ public class instructionScript : UnityEngine.MonoBehaviour
                 this.back.renderer.enabled = true;
                 this.ins.text = "Bested by a mere human! \nFather shan’t let me hear \nthe end of this for \na millennia….\n(Press \'x\' to continue)";
             }
-            if (UnityEngine.Input.GetKeyDown("x"))
+            if (Input.GetKeyDown("x"))
             {
                 GLvars.monsterDead = false;
                 this.monster.renderer.enabled = false;
@@ -356,7 +358,7 @@ public class instructionScript : UnityEngine.MonoBehaviour
                 GLvars.currWeapon = "unequipped";
                 this.ins.text = "Your will be stronger than \nI anticipated...I\'ll tell ye what. \nIf ya find the golden fleece on \none of the islands and bring it \nback ta me, I\'ll give ye my ship. \n(Press \'y\' to accept \nand \'n\' to deny)\n";
             }
-            if (GLvars.ask && UnityEngine.Input.GetKeyDown("y") && !instructionScript.closed && !this.answered)
+            if (GLvars.ask && Input.GetKeyDown("y") && !instructionScript.closed && !this.answered)
             {
                 this.answered = true;
                 GLvars.pauseMon = false;
@@ -364,7 +366,7 @@ public class instructionScript : UnityEngine.MonoBehaviour
             }
             // This check has no answered guard, so 'n' can still start the fight after 'y' was
             // pressed, as long as ask is still true.
-            if (GLvars.ask && UnityEngine.Input.GetKeyDown("n") && !instructionScript.closed)
+            if (GLvars.ask && Input.GetKeyDown("n") && !instructionScript.closed)
             {
                 GLvars.ask = false;
                 this.answered = true;
@@ -379,21 +381,21 @@ public class instructionScript : UnityEngine.MonoBehaviour
             }
             // Going to the map clears ask and answered, so the offer can be made again after
             // returning, and ends the offer's pause.
-            if (GLvars.ask && UnityEngine.Input.GetKeyDown("m"))
+            if (GLvars.ask && Input.GetKeyDown("m"))
             {
                 GLvars.ask = false;
                 this.answered = false;
                 GLvars.pauseMon = false;
-                UnityEngine.Application.LoadLevel("map");
+                Application.LoadLevel("map");
             }
             // The fleece is handed over only with Enter while on level 8 after it has been
             // collected. This check does not depend on ask or on the dialogue state.
-            if (UnityEngine.Input.GetKeyDown(UnityEngine.KeyCode.Return) && GLvars.fleeceGot && GLvars.level8)
+            if (Input.GetKeyDown(KeyCode.Return) && GLvars.fleeceGot && GLvars.level8)
             {
                 GLvars.fleeceGiven = true;
-                UnityEngine.Application.LoadLevel("endConvo");
+                Application.LoadLevel("endConvo");
             }
-            if (UnityEngine.Input.GetKeyDown("x"))
+            if (Input.GetKeyDown("x"))
             {
                 this.back.renderer.enabled = false;
                 this.davey.renderer.enabled = false;

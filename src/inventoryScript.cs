@@ -1,10 +1,12 @@
+using UnityEngine;
+
 /// <summary>
 /// Toggles the equipped weapon by key and holds layout sizes for an inventory display.
 /// </summary>
 [System.Serializable]
-public class inventoryScript : UnityEngine.MonoBehaviour
+public class inventoryScript : MonoBehaviour
 {
-    public UnityEngine.GUISkin customSkin;
+    public GUISkin customSkin;
     public int buttonW;
     public int buttonH;
     public int winPromptW;
@@ -16,14 +18,14 @@ public class inventoryScript : UnityEngine.MonoBehaviour
     public float halfScreenH;
     public float halfButtonH;
     public bool showBox;
-    public UnityEngine.Texture sword0;
-    public UnityEngine.Texture sword1;
-    public UnityEngine.Texture sword2;
-    public UnityEngine.Texture gun0;
-    public UnityEngine.Texture gun1;
-    public UnityEngine.Texture hook0;
-    public UnityEngine.Texture hook1;
-    public UnityEngine.Texture unequipped;
+    public Texture sword0;
+    public Texture sword1;
+    public Texture sword2;
+    public Texture gun0;
+    public Texture gun1;
+    public Texture hook0;
+    public Texture hook1;
+    public Texture unequipped;
     
     /// <summary>
     /// The button size is set in the constructor, so values in the Inspector can replace it.
@@ -43,10 +45,10 @@ public class inventoryScript : UnityEngine.MonoBehaviour
         this.halfPromptW = this.winPromptW / 2;
         // Screen.width / 2 is integer division before the float store, so a width of 1025 gives
         // 512.
-        this.halfScreenW = UnityEngine.Screen.width / 2;
+        this.halfScreenW = Screen.width / 2;
         // buttonW / 2 is also integer division: 25 / 2 gives 12, not 12.5.
         this.halfButtonW = this.buttonW / 2;
-        this.halfScreenH = UnityEngine.Screen.height / 2;
+        this.halfScreenH = Screen.height / 2;
         this.halfButtonH = this.buttonH / 2;
     }
     
@@ -57,18 +59,18 @@ public class inventoryScript : UnityEngine.MonoBehaviour
     public virtual void Update()
     {
         // The sword needs no unlock check; the gun and hook need an index above -1 in charScript.
-        if (UnityEngine.Input.GetKeyDown("s"))
+        if (Input.GetKeyDown("s"))
             if (GLvars.currWeapon != "sword")
                 GLvars.currWeapon = "sword";
             else if (GLvars.currWeapon == "sword")
                 GLvars.currWeapon = "unequipped";
         // A gunIndex of -1 means no gun, so 'g' does nothing until one is held.
-        if (UnityEngine.Input.GetKeyDown("g") && charScript.gunIndex > -1)
+        if (Input.GetKeyDown("g") && charScript.gunIndex > -1)
             if (GLvars.currWeapon != "gun")
                 GLvars.currWeapon = "gun";
             else if (GLvars.currWeapon == "gun")
                 GLvars.currWeapon = "unequipped";
-        if (UnityEngine.Input.GetKeyDown("h") && charScript.hookIndex > -1)
+        if (Input.GetKeyDown("h") && charScript.hookIndex > -1)
             if (GLvars.currWeapon != "hook")
                 GLvars.currWeapon = "hook";
             else if (GLvars.currWeapon == "hook")

@@ -1,9 +1,11 @@
+using UnityEngine;
+
 /// <summary>
 /// Sets charScript's static left and right flags from where the player is compared with this
 /// object.
 /// </summary>
 [System.Serializable]
-public class isBegin : UnityEngine.MonoBehaviour
+public class isBegin : MonoBehaviour
 {
     
     public virtual void Start()
@@ -23,14 +25,14 @@ public class isBegin : UnityEngine.MonoBehaviour
             charScript.left = true;
     }
     
-    public virtual void OnCollisionEnter(UnityEngine.Collision col)
+    public virtual void OnCollisionEnter(Collision col)
     {
     }
     
     /// <summary>
     /// Leaving contact with this object always allows left movement again.
     /// </summary>
-    public virtual void OnCollisionExit(UnityEngine.Collision col)
+    public virtual void OnCollisionExit(Collision col)
     {
         charScript.left = true;
     }

@@ -1,15 +1,17 @@
+using UnityEngine;
+
 /// <summary>
 /// Melee enemy: walks toward the player within 6 units, damages and knocks back on contact, and
 /// drops treasure at 0 health.
 /// </summary>
 [System.Serializable]
-public class monsterReal : UnityEngine.MonoBehaviour
+public class monsterReal : MonoBehaviour
 {
     public bool hit;
-    public UnityEngine.GameObject sword;
-    public UnityEngine.GameObject gun;
-    public UnityEngine.GameObject hook;
-    public UnityEngine.GameObject treasure;
+    public GameObject sword;
+    public GameObject gun;
+    public GameObject hook;
+    public GameObject treasure;
     public bool attack;
     /// <summary>
     /// left and right are static, so every monsterReal in the scene shares one facing and walking
@@ -21,15 +23,15 @@ public class monsterReal : UnityEngine.MonoBehaviour
     public static bool right;
     public int health;
     public int healthIndex;
-    public UnityEngine.Sprite[] healthOp;
-    public UnityEngine.GameObject healthBar;
-    public UnityEngine.Sprite[] monsLeft;
-    public UnityEngine.Sprite[] monsRight;
+    public Sprite[] healthOp;
+    public GameObject healthBar;
+    public Sprite[] monsLeft;
+    public Sprite[] monsRight;
     public float currTime;
     public float initTime;
-    public UnityEngine.GameObject bullet;
+    public GameObject bullet;
     public int spriteIndex;
-    public UnityEngine.GameObject barrier;
+    public GameObject barrier;
     public bool monSeen;
     
     public virtual void Start()
@@ -46,15 +48,15 @@ public class monsterReal : UnityEngine.MonoBehaviour
         this.attack = false;
         monsterReal.left = true;
         monsterReal.right = true;
-        this.initTime = UnityEngine.Time.time;
-        this.currTime = UnityEngine.Time.time;
+        this.initTime = Time.time;
+        this.currTime = Time.time;
     }
     
     public virtual void Update()
     {
         // The animation moves forward every 8 frames and cycles through 4 sprites, so monsLeft and
         // monsRight each need at least 4 entries.
-        if (UnityEngine.Time.frameCount % 8 == 0)
+        if (Time.frameCount % 8 == 0)
         {
             this.spriteIndex++;
             this.spriteIndex %= 4;
@@ -62,11 +64,11 @@ public class monsterReal : UnityEngine.MonoBehaviour
         // A health bar step for every 5 health: 20 gives index 3, and 5 down to 1 give 0. At 0 or
         // below the last index is kept.
         if (this.health > 0)
-            this.healthIndex = UnityEngine.Mathf.Max(this.health / 5 - 1, 0);
-        ((UnityEngine.SpriteRenderer)this.healthBar.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = this.healthOp[this.healthIndex];
+            this.healthIndex = Mathf.Max(this.health / 5 - 1, 0);
+        ((SpriteRenderer)this.healthBar.GetComponent(typeof(SpriteRenderer))).sprite = this.healthOp[this.healthIndex];
         // Within 6 units the enemy notices the player and turns toward them. The shared
         // GLvars.seen flag is overwritten by whichever enemy updates last.
-        if (!(UnityEngine.Mathf.Abs(GLvars.playerX - this.transform.position.x) > 6))
+        if (!(Mathf.Abs(GLvars.playerX - this.transform.position.x) > 6))
         {
             this.monSeen = true;
             GLvars.seen = true;
@@ -89,17 +91,17 @@ public class monsterReal : UnityEngine.MonoBehaviour
             monsterReal.right = false;
         }
         if (monsterReal.right)
-            ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = this.monsRight[this.spriteIndex];
+            ((SpriteRenderer)this.GetComponent(typeof(SpriteRenderer))).sprite = this.monsRight[this.spriteIndex];
         else if (monsterReal.left)
-            ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = this.monsLeft[this.spriteIndex];
+            ((SpriteRenderer)this.GetComponent(typeof(SpriteRenderer))).sprite = this.monsLeft[this.spriteIndex];
         // Treasure is created at z -0.4; Destroy takes effect at the end of the frame, so the rest
         // of this Update still runs.
         if (this.health <= 0)
         {
-            UnityEngine.Object.Instantiate(this.treasure, new UnityEngine.Vector3(this.transform.position.x, this.transform.position.y, -0.4f), 
-                UnityEngine.Quaternion.identity);
+            Instantiate(this.treasure, new Vector3(this.transform.position.x, this.transform.position.y, -0.4f), 
+                Quaternion.identity);
             GLvars.deadMonster = true;
-            UnityEngine.Object.Destroy(this.gameObject);
+            Destroy(this.gameObject);
         }
         if (this.monSeen)
             this.attack = true;
@@ -110,13 +112,13 @@ public class monsterReal : UnityEngine.MonoBehaviour
         if (this.attack)
             if (monsterReal.right)
             {
-                UnityEngine.Vector3 rightPos = this.transform.position;
+                Vector3 rightPos = this.transform.position;
                 rightPos.x = this.transform.position.x + 0.02f;
                 this.transform.position = rightPos;
             }
             else if (monsterReal.left)
             {
-                UnityEngine.Vector3 leftPos = this.transform.position;
+                Vector3 leftPos = this.transform.position;
                 leftPos.x = this.transform.position.x - 0.02f;
                 this.transform.position = leftPos;
             }
@@ -126,26 +128,26 @@ public class monsterReal : UnityEngine.MonoBehaviour
     /// Each new contact with the player costs 10 health and pushes the player GLvars.react units
     /// away from the enemy.
     /// </summary>
-    public virtual void OnCollisionEnter(UnityEngine.Collision col)
+    public virtual void OnCollisionEnter(Collision col)
     {
         if (col.gameObject.CompareTag("player"))
         {
             if (GLvars.characterGender == "female")
-                UnityEngine.AudioSource.PlayClipAtPoint((UnityEngine.AudioClip)UnityEngine.Resources.Load("Sounds/femaleOuch"), this.transform.position, GLvars.ouchVol);
+                AudioSource.PlayClipAtPoint((AudioClip)Resources.Load("Sounds/femaleOuch"), this.transform.position, GLvars.ouchVol);
             else if (GLvars.characterGender == "male")
-                UnityEngine.AudioSource.PlayClipAtPoint((UnityEngine.AudioClip)UnityEngine.Resources.Load("Sounds/maleOuch"), this.transform.position, GLvars.ouchVol);
+                AudioSource.PlayClipAtPoint((AudioClip)Resources.Load("Sounds/maleOuch"), this.transform.position, GLvars.ouchVol);
             GLvars.charHealth -= 10;
             // The second check reads the position after the first push. A player exactly level
             // with the enemy is pushed right only.
             if (!(col.transform.position.x >= this.transform.position.x))
             {
-                UnityEngine.Vector3 leftPos = col.transform.position;
+                Vector3 leftPos = col.transform.position;
                 leftPos.x = col.transform.position.x - GLvars.react;
                 col.transform.position = leftPos;
             }
             if (!(col.transform.position.x < this.transform.position.x))
             {
-                UnityEngine.Vector3 rightPos = col.transform.position;
+                Vector3 rightPos = col.transform.position;
                 rightPos.x = col.transform.position.x + GLvars.react;
                 col.transform.position = rightPos;
             }

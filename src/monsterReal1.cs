@@ -1,15 +1,17 @@
+using UnityEngine;
+
 /// <summary>
 /// Ranged enemy: faces the player within 6 units, fires a bullet every 5 seconds while the player
 /// is seen, and hurts on contact the same way as monsterReal.
 /// </summary>
 [System.Serializable]
-public class monsterReal1 : UnityEngine.MonoBehaviour
+public class monsterReal1 : MonoBehaviour
 {
     public bool hit;
-    public UnityEngine.GameObject sword;
-    public UnityEngine.GameObject gun;
-    public UnityEngine.GameObject hook;
-    public UnityEngine.GameObject treasure;
+    public GameObject sword;
+    public GameObject gun;
+    public GameObject hook;
+    public GameObject treasure;
     public bool attack;
     [System.NonSerialized]
     public static bool left;
@@ -17,14 +19,14 @@ public class monsterReal1 : UnityEngine.MonoBehaviour
     public static bool right;
     public int health;
     public int healthIndex;
-    public UnityEngine.Sprite[] healthOp;
-    public UnityEngine.GameObject healthBar;
-    public UnityEngine.Sprite[] monsLeft;
-    public UnityEngine.Sprite[] monsRight;
+    public Sprite[] healthOp;
+    public GameObject healthBar;
+    public Sprite[] monsLeft;
+    public Sprite[] monsRight;
     public int position;
     public float currTime;
     public float initTime;
-    public UnityEngine.GameObject bullet;
+    public GameObject bullet;
     public int spriteIndex;
     public bool asked;
     
@@ -42,28 +44,28 @@ public class monsterReal1 : UnityEngine.MonoBehaviour
         this.attack = false;
         monsterReal1.left = true;
         monsterReal1.right = true;
-        this.initTime = UnityEngine.Time.time;
-        this.currTime = UnityEngine.Time.time;
+        this.initTime = Time.time;
+        this.currTime = Time.time;
     }
     
     public virtual void Update()
     {
         // Animation runs slower than monsterReal, every 12 frames, and still uses 4 sprites.
-        if (UnityEngine.Time.frameCount % 12 == 0)
+        if (Time.frameCount % 12 == 0)
         {
             this.spriteIndex++;
             this.spriteIndex %= 4;
         }
         // The same health-to-sprite mapping as monsterReal: health from 1 to 4 gives index 0.
         if (this.health > 0)
-            this.healthIndex = UnityEngine.Mathf.Max(this.health / 5 - 1, 0);
-        ((UnityEngine.SpriteRenderer)this.healthBar.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = this.healthOp[this.healthIndex];
-        if (!(UnityEngine.Mathf.Abs(GLvars.playerX - this.transform.position.x) > 6))
+            this.healthIndex = Mathf.Max(this.health / 5 - 1, 0);
+        ((SpriteRenderer)this.healthBar.GetComponent(typeof(SpriteRenderer))).sprite = this.healthOp[this.healthIndex];
+        if (!(Mathf.Abs(GLvars.playerX - this.transform.position.x) > 6))
         {
             GLvars.seen = true;
             // Within 1 unit both flags are cleared, so the sprite stays on its last frame instead
             // of turning.
-            if (!(UnityEngine.Mathf.Abs(GLvars.playerX - this.transform.position.x) >= 1))
+            if (!(Mathf.Abs(GLvars.playerX - this.transform.position.x) >= 1))
             {
                 monsterReal1.right = false;
                 monsterReal1.left = false;
@@ -82,17 +84,17 @@ public class monsterReal1 : UnityEngine.MonoBehaviour
         else
             GLvars.seen = false;
         if (monsterReal1.right)
-            ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = this.monsRight[this.spriteIndex];
+            ((SpriteRenderer)this.GetComponent(typeof(SpriteRenderer))).sprite = this.monsRight[this.spriteIndex];
         else if (monsterReal1.left)
-            ((UnityEngine.SpriteRenderer)this.GetComponent(typeof(UnityEngine.SpriteRenderer))).sprite = this.monsLeft[this.spriteIndex];
+            ((SpriteRenderer)this.GetComponent(typeof(SpriteRenderer))).sprite = this.monsLeft[this.spriteIndex];
         if (this.health <= 0)
         {
-            UnityEngine.Object.Instantiate(this.treasure, new UnityEngine.Vector3(this.transform.position.x, this.transform.position.y, -0.4f), 
-                UnityEngine.Quaternion.identity);
+            Instantiate(this.treasure, new Vector3(this.transform.position.x, this.transform.position.y, -0.4f), 
+                Quaternion.identity);
             GLvars.deadMonster = true;
             // seen is cleared on death so other scripts stop treating the player as spotted.
             GLvars.seen = false;
-            UnityEngine.Object.Destroy(this.gameObject);
+            Destroy(this.gameObject);
         }
         // Attacking follows the shared GLvars.seen, so another enemy spotting the player can start
         // this one firing.
@@ -102,12 +104,12 @@ public class monsterReal1 : UnityEngine.MonoBehaviour
             this.attack = false;
         if (this.attack)
         {
-            this.currTime = UnityEngine.Time.time;
+            this.currTime = Time.time;
             // Fires at most once every 5 seconds; initTime is set in Start, so the first shot
             // comes 5 seconds after load.
             if (!(this.currTime - this.initTime < 5))
             {
-                this.initTime = UnityEngine.Time.time;
+                this.initTime = Time.time;
                 if (!(GLvars.playerX <= this.transform.position.x))
                 {
                     // The direction is written to every bullet type's static flag before spawning,
@@ -124,33 +126,33 @@ public class monsterReal1 : UnityEngine.MonoBehaviour
                     calypsoBullet.right = false;
                     sirenBullet.right = false;
                 }
-                UnityEngine.AudioSource.PlayClipAtPoint((UnityEngine.AudioClip)UnityEngine.Resources.Load("Sounds/magicSound"), this.transform.position, GLvars.magicVol);
-                UnityEngine.Object.Instantiate(this.bullet, new UnityEngine.Vector3(this.transform.position.x, this.transform.position.y, -0.4f), 
-                    UnityEngine.Quaternion.identity);
+                AudioSource.PlayClipAtPoint((AudioClip)Resources.Load("Sounds/magicSound"), this.transform.position, GLvars.magicVol);
+                Instantiate(this.bullet, new Vector3(this.transform.position.x, this.transform.position.y, -0.4f), 
+                    Quaternion.identity);
             }
         }
     }
     
-    public virtual void OnCollisionEnter(UnityEngine.Collision col)
+    public virtual void OnCollisionEnter(Collision col)
     {
         if (col.gameObject.CompareTag("player"))
         {
             if (GLvars.characterGender == "female")
-                UnityEngine.AudioSource.PlayClipAtPoint((UnityEngine.AudioClip)UnityEngine.Resources.Load("Sounds/femaleOuch"), this.transform.position, GLvars.ouchVol);
+                AudioSource.PlayClipAtPoint((AudioClip)Resources.Load("Sounds/femaleOuch"), this.transform.position, GLvars.ouchVol);
             else if (GLvars.characterGender == "male")
-                UnityEngine.AudioSource.PlayClipAtPoint((UnityEngine.AudioClip)UnityEngine.Resources.Load("Sounds/maleOuch"), this.transform.position, GLvars.ouchVol);
+                AudioSource.PlayClipAtPoint((AudioClip)Resources.Load("Sounds/maleOuch"), this.transform.position, GLvars.ouchVol);
             GLvars.charHealth -= 10;
             // The same knockback as monsterReal: push away by GLvars.react, with a tie pushing
             // right.
             if (!(col.transform.position.x >= this.transform.position.x))
             {
-                UnityEngine.Vector3 leftPos = col.transform.position;
+                Vector3 leftPos = col.transform.position;
                 leftPos.x = col.transform.position.x - GLvars.react;
                 col.transform.position = leftPos;
             }
             if (!(col.transform.position.x < this.transform.position.x))
             {
-                UnityEngine.Vector3 rightPos = col.transform.position;
+                Vector3 rightPos = col.transform.position;
                 rightPos.x = col.transform.position.x + GLvars.react;
                 col.transform.position = rightPos;
             }
