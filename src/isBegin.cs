@@ -16,12 +16,12 @@ public class isBegin : MonoBehaviour
     {
         // At or left of this object: the player may move right but not left. Past it, left is
         // allowed again.
-        if (!(GLvars.playerX > this.transform.position.x))
+        if (GLvars.playerX <= this.transform.position.x)
         {
             charScript.left = false;
             charScript.right = true;
         }
-        if (!(GLvars.playerX <= this.transform.position.x))
+        if (GLvars.playerX > this.transform.position.x)
             charScript.left = true;
     }
     

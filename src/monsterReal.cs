@@ -68,11 +68,11 @@ public class monsterReal : MonoBehaviour
         ((SpriteRenderer)this.healthBar.GetComponent(typeof(SpriteRenderer))).sprite = this.healthOp[this.healthIndex];
         // Within 6 units the enemy notices the player and turns toward them. The shared
         // GLvars.seen flag is overwritten by whichever enemy updates last.
-        if (!(Mathf.Abs(GLvars.playerX - this.transform.position.x) > 6))
+        if (Mathf.Abs(GLvars.playerX - this.transform.position.x) <= 6)
         {
             this.monSeen = true;
             GLvars.seen = true;
-            if (!(GLvars.playerX - this.transform.position.x < 0))
+            if (GLvars.playerX - this.transform.position.x >= 0)
             {
                 monsterReal.right = true;
                 monsterReal.left = false;
@@ -139,13 +139,13 @@ public class monsterReal : MonoBehaviour
             GLvars.charHealth -= 10;
             // The second check reads the position after the first push. A player exactly level
             // with the enemy is pushed right only.
-            if (!(col.transform.position.x >= this.transform.position.x))
+            if (col.transform.position.x < this.transform.position.x)
             {
                 Vector3 leftPos = col.transform.position;
                 leftPos.x = col.transform.position.x - GLvars.react;
                 col.transform.position = leftPos;
             }
-            if (!(col.transform.position.x < this.transform.position.x))
+            if (col.transform.position.x >= this.transform.position.x)
             {
                 Vector3 rightPos = col.transform.position;
                 rightPos.x = col.transform.position.x + GLvars.react;

@@ -60,17 +60,17 @@ public class monsterReal1 : MonoBehaviour
         if (this.health > 0)
             this.healthIndex = Mathf.Max(this.health / 5 - 1, 0);
         ((SpriteRenderer)this.healthBar.GetComponent(typeof(SpriteRenderer))).sprite = this.healthOp[this.healthIndex];
-        if (!(Mathf.Abs(GLvars.playerX - this.transform.position.x) > 6))
+        if (Mathf.Abs(GLvars.playerX - this.transform.position.x) <= 6)
         {
             GLvars.seen = true;
             // Within 1 unit both flags are cleared, so the sprite stays on its last frame instead
             // of turning.
-            if (!(Mathf.Abs(GLvars.playerX - this.transform.position.x) >= 1))
+            if (Mathf.Abs(GLvars.playerX - this.transform.position.x) < 1)
             {
                 monsterReal1.right = false;
                 monsterReal1.left = false;
             }
-            else if (!(GLvars.playerX - this.transform.position.x <= 0))
+            else if (GLvars.playerX - this.transform.position.x > 0)
             {
                 monsterReal1.right = true;
                 monsterReal1.left = false;
@@ -107,10 +107,10 @@ public class monsterReal1 : MonoBehaviour
             this.currTime = Time.time;
             // Fires at most once every 5 seconds; initTime is set in Start, so the first shot
             // comes 5 seconds after load.
-            if (!(this.currTime - this.initTime < 5))
+            if (this.currTime - this.initTime >= 5)
             {
                 this.initTime = Time.time;
-                if (!(GLvars.playerX <= this.transform.position.x))
+                if (GLvars.playerX > this.transform.position.x)
                 {
                     // The direction is written to every bullet type's static flag before spawning,
                     // so whichever bullet prefab is assigned uses it when created.
@@ -144,13 +144,13 @@ public class monsterReal1 : MonoBehaviour
             GLvars.charHealth -= 10;
             // The same knockback as monsterReal: push away by GLvars.react, with a tie pushing
             // right.
-            if (!(col.transform.position.x >= this.transform.position.x))
+            if (col.transform.position.x < this.transform.position.x)
             {
                 Vector3 leftPos = col.transform.position;
                 leftPos.x = col.transform.position.x - GLvars.react;
                 col.transform.position = leftPos;
             }
-            if (!(col.transform.position.x < this.transform.position.x))
+            if (col.transform.position.x >= this.transform.position.x)
             {
                 Vector3 rightPos = col.transform.position;
                 rightPos.x = col.transform.position.x + GLvars.react;
