@@ -79,8 +79,8 @@ public class lockerScript : MonoBehaviour
         // renderers.
         if (count == 3)
         {
-            lancaster.renderer.enabled = (false);
-            davey.renderer.enabled = (true);
+            lancaster.renderer.enabled = false;
+            davey.renderer.enabled = true;
             words.text = "Ahoy, I’m Davey. It’s my job to survey the " +
             "\n maintenance of the ship and its supply locker. " +
             "\n So you’re the new recruit eh? " +

@@ -40,11 +40,11 @@ public class winScript : MonoBehaviour {
         // scene.
         if (GLvars.characterGender == "female")
         {
-            girl.renderer.enabled = (true);
+            girl.renderer.enabled = true;
         }
         else if (GLvars.characterGender == "male")
         {
-            boy.renderer.enabled = (true);
+            boy.renderer.enabled = true;
         }
 	}
 
